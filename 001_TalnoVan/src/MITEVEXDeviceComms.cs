@@ -1957,27 +1957,6 @@ namespace TalnoVan
         #endregion
 
 
-        private void uploadConfiguration(CommPort commPort, byte[] buf, int len)
-        {
-            ISP.ISP_addCommsUpdateListener(this);
-            setProgressBarRange(0, len);
-            if (ISP.ISP_Negotiate(commPort))
-            {
-                ISP.ISP_upload(commPort, buf, len);
-            }
-            ISP.ISP_removeCommsUpdateListener(this);
-        }
-        private void downloadConfiguration(CommPort commPort, byte[] buf, int len)
-        {
-            ISP.ISP_addCommsUpdateListener(this);
-            setProgressBarRange(0, len);
-            if (ISP.ISP_Negotiate(commPort))
-            {
-                ISP.ISP_download(commPort, buf, len);
-            }
-            ISP.ISP_removeCommsUpdateListener(this);
-        }
-
         private void updateProgress(int percentageComplete)
         {
             if (update != null)
