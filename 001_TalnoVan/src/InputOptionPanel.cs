@@ -1,14 +1,6 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
-
-using MITEVEX.APM.Core.Expression;
-using MITEVEX.APM.Core.Helpers;
-using MITEVEX.APM.Core.Literals;
-using MITEVEX.APM.Core.Localization;
-
-using ApplicationConstants = MITEVEX.APM.Core.Constants.Application;
-using MessageHandlingConstants = MITEVEX.APM.Core.Constants.MessageHandling;
-using APMRangeConstants = MITEVEX.APM.Core.Constants.LabelRanges.APMConfig;
 
 namespace TalnoVan
 {
@@ -42,29 +34,10 @@ namespace TalnoVan
         private const string keyAlarmManagement = "lblAlarmHandling";
         private const string keyDescription = "lblConfigDescription";
 
-        /// <summary>
-        /// Message keys are the root prefix followed by the label key. Renaming lblActivationDelay,
-        /// lblEscalationDelay or lblEscalationRepeats therefore changes the message key as well.
-        /// </summary>
-        private const string messageDelayErrorPrefix = MessageHandlingConstants.MessageRootPrefix + keyActivationDelay;
-        private const string escalationDelayErrorPrefix = MessageHandlingConstants.MessageRootPrefix + keyEscalationDelay;
-        private const string escalationRepeatsErrorPrefix = MessageHandlingConstants.MessageRootPrefix + keyEscalationRepeats;
-
         // ***********************************************************************
         // Properties
         // ***********************************************************************
         #region Properties
-
-        /// <summary>
-        /// Gets or sets the activation type.
-        /// </summary>
-        /// <value>The activation type.</value>
-        public string ActivationType
-        {
-            // Text of the current selection; empty while nothing is selected.
-            get { return cbActivationType.Text; }
-            set { cbActivationType.Text = value; }
-        }
 
         /// <summary>
         /// Gets or sets the input (level).
@@ -82,83 +55,11 @@ namespace TalnoVan
         /// <value>The input pins.</value>
         public int InputPin
         {
-            // The index follows the item order added in InputOptionPanel_Load: 0 active high, 1
-            // active low, 2 to 5 input voltage tone 1 to 4. -1 clears the selection. Any other
-            // index outside the item range throws ArgumentOutOfRangeException, and before Load has
-            // added the items that is every value except -1.
+            // The index follows the activation list: 0 not used, 1 normally open, 2 normally
+            // closed, 3 state change. -1 clears the selection; any other index outside the list
+            // throws ArgumentOutOfRangeException.
             get { return cbActivationType.SelectedIndex; }
             set { cbActivationType.SelectedIndex = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets the activation delay.
-        /// </summary>
-        /// <value>The activation delay.</value>
-        public string ActivationDelay
-        {
-            get { return txtActivationDelay.Text; }
-            set { txtActivationDelay.Text = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets the activation delay in seconds.
-        /// </summary>
-        /// <value>The activation delay in seconds.</value>
-        public int ActivationDelaySec
-        {
-            get
-            {
-                int valInMs = n_ActivationDelay;
-                // EVENT_MAX_DELAY is returned unconverted, matching the setter, which shows the
-                // maximum as is. Every other stored value is doubled and then converted.
-                return (valInMs == APMRangeConstants.EVENT_MAX_DELAY) ? valInMs
-                                    : (int)CommonFunctions.Realtime.CtlStart2min(2 * valInMs);
-            }
-            // In an unchecked context the (UInt16) cast wraps rather than clamps: 70000 becomes
-            // 4464 and -1 becomes 65535. The clamp below therefore only sees what is left after
-            // wrapping. The clamp runs before the display text is built, so a clamped value is
-            // shown as EVENT_MAX_DELAY itself instead of being passed through the conversion.
-            set
-            {
-                // given in seconds so need to convert to the least amount of resolution possible. in this case ms.
-                // because the value is to be stored in n_ActivationDelay as a value in seconds
-                n_ActivationDelay = (int)CommonFunctions.Realtime.CtlStart2min(2 * (UInt16)value);
-                // however if n_ActivationDelay exceeds the maximum value then set it to the maximum,
-                if (n_ActivationDelay > APMRangeConstants.EVENT_MAX_DELAY)
-                    n_ActivationDelay = APMRangeConstants.EVENT_MAX_DELAY;
-                // for display in (seconds) checking if value is maximum, if so - show it's maximum for local . if not convert for display.
-                ActivationDelay = (n_ActivationDelay == APMRangeConstants.EVENT_MAX_DELAY) ? n_ActivationDelay.ToString()
-                                                        : CommonFunctions.Realtime.CtlStart2min(2 * n_ActivationDelay).ToString();
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets the n_activation delay.
-        /// </summary>
-        /// <value>The n_ activation delay.</value>
-        /// <remarks>
-        /// From cVT7SS.cpp, <c>UpdateMessageConfig</c> method, the n_ActivationDelay field 
-        /// is the direct value input value divided by 2. The conversion methods also divide
-        /// by two and multiply by 2. So, basically, direct access with this value...
-        /// </remarks>
-        public int n_ActivationDelay
-        {
-            // Reads and writes ACTIVATION_DELAY directly: no conversion, no clamp to
-            // EVENT_MAX_DELAY and no update of the text box. Use ActivationDelaySec when the
-            // displayed text must follow the stored value.
-            get { return MessageConfigBaseInfo.ACTIVATION_DELAY; }
-            set { MessageConfigBaseInfo.ACTIVATION_DELAY = value; } 
-        }
-
-        /// <summary>
-        /// Gets or sets the destination.
-        /// </summary>
-        /// <value>The destination.</value>
-        public string Destination
-        {
-            // Reads and writes the recipient box at the MSG_DEST_FAX index of ed_Destination.
-            get { return ed_Destination[APMRangeConstants.MSG_DEST_FAX].Text; }
-            set { ed_Destination[APMRangeConstants.MSG_DEST_FAX].Text = value; }
         }
 
         /// <summary>
@@ -184,67 +85,6 @@ namespace TalnoVan
             set { ckEscalationType.Checked = (value == 1); }
         }
 
-        /// <summary>
-        /// Gets or sets the escalation delay.
-        /// </summary>
-        /// <value>The escalation delay.</value>
-        public string EscalationDelay
-        {
-            get { return txtEscalationDelay.Text; }
-            set { txtEscalationDelay.Text = value; }
-        }
-        /// <summary>
-        /// Gets or sets the escalation delay sec.
-        /// </summary>
-        /// <value>The escalation delay sec.</value>
-        public int EscalationDelaySec
-        {
-            get { return MessageConfigBaseInfo.ESCALATION_DELAY; }
-            set
-            {
-                // The minimum is stored and shown without conversion. Any other value is stored
-                // raw, cut to 16 bits, while the box shows the converted form. The getter
-                // therefore returns the stored value, not what the box displays.
-                if (value == APMRangeConstants.MIN_ESCALATION_DELAY)
-                {
-                    EscalationDelay = APMRangeConstants.MIN_ESCALATION_DELAY.ToString();
-                    MessageConfigBaseInfo.ESCALATION_DELAY = APMRangeConstants.MIN_ESCALATION_DELAY;
-                }
-                else
-                {
-                    // Since this control is displaying escalation delay in minutes, convert seconds to minutes
-                    EscalationDelay = CommonFunctions.Realtime.CtlStart2min(2 * (UInt16)value).ToString();
-                    // The UInt16 cast keeps the low 16 bits in an unchecked context, so 70000 is
-                    // stored as 4464.
-                    MessageConfigBaseInfo.ESCALATION_DELAY = (UInt16)value;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets the escalation repeats.
-        /// </summary>
-        /// <value>The escalation repeats.</value>
-        public string EscalationRepeats
-        {
-            get { return txtEscalationRepeats.Text; }
-            set { txtEscalationRepeats.Text = value; }
-        }
-        /// <summary>
-        /// Gets or sets the escalation repeats count.
-        /// </summary>
-        /// <value>The escalation repeats count.</value>
-        public int EscalationRepeatsCount
-        {
-            get { return MessageConfigBaseInfo.ESCALATION_REPEATS; }
-            set
-            {
-                // The box shows the full int while the stored value is cut to 16 bits. A value of
-                // 70000 is displayed as 70000 but reads back as 4464 through the getter.
-                EscalationRepeats = value.ToString();
-                MessageConfigBaseInfo.ESCALATION_REPEATS = (UInt16)value;
-            }
-        }
         /// <summary>
         /// Gets or sets the escalation dest.
         /// </summary>
@@ -422,1177 +262,519 @@ namespace TalnoVan
         #endregion
 
         // ***********************************************************************
-        // Helper functions
+        // Controls and stored values
         // ***********************************************************************
-        #region Event Handlers
+        #region Fields
 
-        /// <summary>
-        /// Sets up alert type 
-        /// </summary>
-        /// <param name="alert"></param>
-        ///
-        /// <param name="id"></param>
-        private static void SetupAlertType(ComboBox alert, MessagingRoot.Id id)
+        private System.ComponentModel.IContainer components = null;
+        private Label lblActivationType;
+        private ComboBox cbActivationType;
+        private GroupBox groupBoxEscalation;
+        private Label lblEscalationTime;
+        private ComboBox cbEscalationMessageAlertType1;
+        private ComboBox cbEscalationMessageAlertType2;
+        private ComboBox cbEscalationMessageAlertType3;
+        private ComboBox cbEscalationMessageAlertType4;
+        private Label lblEscSendVia;
+        private Label lblEscAddress;
+        private Label lblEscalationRepeats;
+        private TextBox txtEscalationRepeats;
+        private CheckBox ckEscalationType;
+        private ComboBox cbEscalationVia_1;
+        private ComboBox cbEscalationVia_2;
+        private ComboBox cbEscalationVia_3;
+        private ComboBox cbEscalationVia_4;
+        private Label lblEscalationMessageAlertType;
+        private Label lblEscalationViaRS232_1;
+        private Label lblEscalationViaRS232_2;
+        private Label lblEscalationViaRS232_3;
+        private Label lblEscalationViaRS232_4;
+        private TextBox edEscalation1;
+        private TextBox edEscalation2;
+        private TextBox edEscalation3;
+        private TextBox edEscalation4;
+        private TextBox txtEscalationDelay;
+        private Label lblEscalationDelay;
+        private GroupBox groupBoxRecipients;
+        private Label lblActivationTime;
+        private ComboBox cbActivationMessageAlertType1;
+        private ComboBox cbActivationMessageAlertType2;
+        private ComboBox cbActivationMessageAlertType3;
+        private ComboBox cbActivationMessageAlertType4;
+        private Label lblDestSendVia;
+        private Label lblDestAddress;
+        private ComboBox cbDestinationVia_1;
+        private ComboBox cbDestinationVia_2;
+        private ComboBox cbDestinationVia_3;
+        private ComboBox cbDestinationVia_4;
+        private Label lblActivationMessageAlertType;
+        private Label lblDestinationViaRS232_1;
+        private Label lblDestinationViaRS232_2;
+        private Label lblDestinationViaRS232_3;
+        private Label lblDestinationViaRS232_4;
+        private TextBox edDestination1;
+        private TextBox edDestination2;
+        private TextBox edDestination3;
+        private TextBox edDestination4;
+        private TextBox txtActivationDelay;
+        private Label lblActivationDelay;
+        private TextBox txtMessageDescription;
+        private Label lblConfigDescription;
+        private ToolTip toolTip;
+        private GroupBox groupBoxAlarmManagement;
+        private CheckBox ckSendResets;
+        private CheckBox ckThreePressInputEnable;
+        private CheckBox ckLatching;
+        private ErrorProvider errorProvider;
+
+        private string descriptionMessage = "";
+        private string destination1 = "", destination2 = "", destination3 = "", destination4 = "";
+        private string escalation1 = "", escalation2 = "", escalation3 = "", escalation4 = "";
+        private int activationAlertType1, activationAlertType2, activationAlertType3, activationAlertType4;
+        private int escalationAlertType1, escalationAlertType2, escalationAlertType3, escalationAlertType4;
+        private bool inputEnabled;
+        private int activationType;
+        private int activationDelay;
+        private int escalationDelay;
+        private int escalationRepeats;
+        private bool destination1ViaPocsag = true, destination2ViaPocsag = true, destination3ViaPocsag = true, destination4ViaPocsag = true;
+        private bool escalation1ViaPocsag = true, escalation2ViaPocsag = true, escalation3ViaPocsag = true, escalation4ViaPocsag = true;
+        private bool isLatching, isPulsed, isSendReset, isCyclic;
+        private bool pocsagLicensed, serialLicensed;
+        private bool escalationEnabled;
+
+        // POCSAG's 21-bit address range
+        private const int minCapcode = 0;
+        private const int maxCapcode = 2097151;
+
+        // the serial protocol whose alert types the serial slots list
+        private EProtocols serialProtocol = EProtocols.protocolKirk;
+        // the strings the alert type lists are loaded from, kept from the last localise
+        private Hashtable alertTypeStrings = new Hashtable();
+
+        #endregion
+
+        // ***********************************************************************
+        // Localisation
+        // ***********************************************************************
+        #region Localisation
+
+        private const string activationTypeLoadPrefix = "cbActivationType";
+        private const string keyNumActivationTypes = "numActivationType";
+        private const string defaultNumActivationTypes = "0";
+        private string[] defaultActivationTypes = { "Not Used", "Normally Open", "Normally Closed", "State Change" };
+
+        private const string pocsagAlertTypeLoadPrefix = "cbPocsagAlertType";
+        private const string keyNumPocsagAlertTypes = "numPocsagAlertType";
+        private string[] defaultPocsagAlertTypes = { "Function 0", "Function 1", "Function 2", "Function 3" };
+
+        // one list a serial protocol, in EProtocols order
+        private string[] serialAlertTypeLoadPrefixes = { "cbKirkAlertType", "cbSMSAlertType", "cbTAPAlertType", "cbScopeInAlertType", "cbSpectralinkAlertType" };
+        private string[] keyNumSerialAlertTypes = { "numKirkAlertType", "numSMSAlertType", "numTAPAlertType", "numScopeInAlertType", "numSpectralinkAlertType" };
+        private string[][] defaultSerialAlertTypes = {
+            new string[] { "Normal", "Urgent", "Emergency" },
+            new string[] { "Normal", "Flash" },
+            new string[] { "Normal" },
+            new string[] { "Normal" },
+            new string[] { "Normal", "Urgent", "Emergency" } };
+        private const string defaultNumAlertTypes = "0";
+
+        private const string defaultActivationType = "Activation";
+        private const string defaultEscalation = "Escalation";
+        private const string defaultEscalationRepeats = "Repeats";
+        private const string defaultEscalationType = "Cyclic";
+        private const string defaultEscalationDelay = "Delay (s)";
+        private const string defaultRecipient = "Destinations";
+        private const string defaultLabelDestSendVia = "Send Via";
+        private const string defaultLabelDestAddress = "Address";
+        private const string defaultActivationDelay = "Delay (s)";
+        private const string defaultActivationDelayTip = "Seconds the input must stay active before messages are sent";
+        private const string defaultSendReset = "Send Resets";
+        private const string defaultPulseInput = "Pulsed (three press)";
+        private const string defaultLatching = "Latching";
+        private const string defaultAlarmManagement = "Alarm Handling";
+        private const string defaultDescription = "Description";
+
+        private const string keyViaPocsag = "InputViaPocsag";
+        private const string defaultViaPocsag = "POCSAG";
+        private const string keyDelayOutOfRange = "InputDelayOutOfRange";
+        private const string defaultDelayOutOfRange = "The delay must be between 0 and 65535 seconds";
+        private const string keyRepeatsOutOfRange = "InputRepeatsOutOfRange";
+        private const string defaultRepeatsOutOfRange = "The repeats must be between 0 and 255";
+        private const string keyNumericDataOnly = "InputNumericDataOnly";
+        private const string defaultNumericDataOnly = "Numbers only";
+        private const string keyDestinationInvalid = "InputDestinationInvalid";
+        private const string defaultDestinationInvalid = "Invalid destination address";
+        private const string keyEscalationInvalid = "InputEscalationInvalid";
+        private const string defaultEscalationInvalid = "Invalid escalation address";
+
+        private string txtViaPocsag = defaultViaPocsag;
+        private string delayOutOfRangeMessage = defaultDelayOutOfRange;
+        private string repeatsOutOfRangeMessage = defaultRepeatsOutOfRange;
+        private string numericDataOnlyMessage = defaultNumericDataOnly;
+        private string destinationInvalidMessage = defaultDestinationInvalid;
+        private string escalationInvalidMessage = defaultEscalationInvalid;
+
+        public InputOptionPanel()
         {
-            // Begin adding load entries
-            alert.BeginUpdate();
-
-            // Add no load entry
-            alert.Items.Add(LiteralsTable[MessagingRoot.PhoneNoLoadText]);
-
-            // If this is the pager
-            if (id == MessagingRoot.Id.PAGER)
-            {
-                // Add coded/tone load entries
-                alert.Items.Add(LiteralsTable[MessagingRoot.PhoneCodedLoadText].Replace(MessagingRoot.Tag, LiteralsTable[MessagingRoot.PhoneCodedIdText + id]));
-            
-                // Both pager entries fill MessagingRoot.Tag in a template with an id-specific
-                // literal. The literal key is the base key followed by the enum name, for example
-                // PhoneToneIdText followed by "PAGER".
-                alert.Items.Add(LiteralsTable[MessagingRoot.PhoneToneLoadText].Replace(MessagingRoot.Tag, LiteralsTable[MessagingRoot.PhoneToneIdText + id]));
-            }            
-            
-            // If this is a modem
-            if (id == MessagingRoot.Id.MODEM)
-            {
-                // Moved from GatewayUI...
-                AddComboItem(alert, "0028");
-                // Modem entries are appended after the no-load entry, and the drop-down lists them
-                // in exactly this order. Nothing here clears the list, so a second call on the
-                // same list adds every entry again.
-                AddComboItem(alert, "0067");
-                AddComboItem(alert, "0081");
-                AddComboItem(alert, "0082");
-                AddComboItem(alert, "0083");
-                AddComboItem(alert, "0038");
-                AddComboItem(alert, "0084");
-                AddComboItem(alert, "0029");
-                AddComboItem(alert, "0085");
-                AddComboItem(alert, "0013");
-                AddComboItem(alert, "0023");
-                AddComboItem(alert, "0024");
-                AddComboItem(alert, "0034");
-                AddComboItem(alert, "0039");
-                AddComboItem(alert, "0059");
-                AddComboItem(alert, "0058");
-                AddComboItem(alert, "0086");
-                AddComboItem(alert, "0087");
-                AddComboItem(alert, "0014");
-                AddComboItem(alert, "0022");
-                AddComboItem(alert, "0030");
-                AddComboItem(alert, "0033");
-                AddComboItem(alert, "0088");
-                AddComboItem(alert, "0035");
-                AddComboItem(alert, "0036");
-                AddComboItem(alert, "0037");
-                AddComboItem(alert, "0040");
-                AddComboItem(alert, "0041");
-                AddComboItem(alert, "0042");
-                AddComboItem(alert, "0043");
-                AddComboItem(alert, "0044");
-                AddComboItem(alert, "0045");
-                AddComboItem(alert, "0046");
-                AddComboItem(alert, "0047");
-                AddComboItem(alert, "0048");
-                AddComboItem(alert, "0049");
-                AddComboItem(alert, "0050");
-                AddComboItem(alert, "0051");
-                AddComboItem(alert, "0052");
-                AddComboItem(alert, "0053");
-                AddComboItem(alert, "0054");
-                AddComboItem(alert, "0055");
-                AddComboItem(alert, "0056");
-                AddComboItem(alert, "0069");
-                AddComboItem(alert, "0060");
-                AddComboItem(alert, "0061");
-                AddComboItem(alert, "0068");
-                AddComboItem(alert, "0089");
-                AddComboItem(alert, "0090");
-                AddComboItem(alert, "0091");
-                AddComboItem(alert, "0092");
-                AddComboItem(alert, "0070");
-                AddComboItem(alert, "0071");
-                AddComboItem(alert, "0072");
-                AddComboItem(alert, "0078");
-                AddComboItem(alert, "0063");
-                AddComboItem(alert, "0102");
-                AddComboItem(alert, "0118");
-                AddComboItem(alert, "0137");
-                AddComboItem(alert, "64*");
-                AddComboItem(alert, "0092");
-                AddComboItem(alert, "0093");
-                AddComboItem(alert, "0073");
-                AddComboItem(alert, "0074");
-                AddComboItem(alert, "0075");
-                AddComboItem(alert, "0090");
-                AddComboItem(alert, "0091");
-                AddComboItem(alert, "0095");
-                AddComboItem(alert, "0096");
-                AddComboItem(alert, "0097");
-                AddComboItem(alert, "0101");
-                AddComboItem(alert, "0109");
-                AddComboItem(alert, "0110");
-                AddComboItem(alert, "0120");
-                AddComboItem(alert, "0121");
-                AddComboItem(alert, "0125");
-                AddComboItem(alert, "0122");
-                AddComboItem(alert, "0126");
-                AddComboItem(alert, "0130");
-                AddComboItem(alert, "0129");
-                AddComboItem(alert, "0124");
-                AddComboItem(alert, "0127");
-                AddComboItem(alert, "0128");
-                AddComboItem(alert, "0153");
-                AddComboItem(alert, "0154");
-                AddComboItem(alert, "0131");
-                AddComboItem(alert, "0132");
-                AddComboItem(alert, "0133");
-                AddComboItem(alert, "0134");
-                AddComboItem(alert, "0135");
-                AddComboItem(alert, "0136");
-                AddComboItem(alert, "0062");
-                AddComboItem(alert, "0156");
-                AddComboItem(alert, "0144");
-                AddComboItem(alert, "0142");
-                AddComboItem(alert, "0143");
-                AddComboItem(alert, "0080");
-                AddComboItem(alert, "0104");
-                AddComboItem(alert, "0105");
-                AddComboItem(alert, "0106");
-                AddComboItem(alert, "0155");
-                AddComboItem(alert, "0119");
-                AddComboItem(alert, "0145");
-                AddComboItem(alert, "0148");
-                AddComboItem(alert, "0157");
-                AddComboItem(alert, "0160");
-                AddComboItem(alert, "0146");
-                AddComboItem(alert, "0179");
-                AddComboItem(alert, "0180");
-                AddComboItem(alert, "0182");
-                AddComboItem(alert, "0181");
-                AddComboItem(alert, "0106");
-                AddComboItem(alert, "0107");
-                AddComboItem(alert, "0111");
-                AddComboItem(alert, "0112");
-                AddComboItem(alert, "0113");
-                AddComboItem(alert, "0114");
-                AddComboItem(alert, "0115");
-                AddComboItem(alert, "0116");
-                AddComboItem(alert, "0141");
-                AddComboItem(alert, "0165");
-                AddComboItem(alert, "0166");
-                AddComboItem(alert, "0167");
-                AddComboItem(alert, "0192");
-                AddComboItem(alert, "0170");
-                AddComboItem(alert, "0171");
-                AddComboItem(alert, "0172");
-                AddComboItem(alert, "0173");
-                AddComboItem(alert, "0174");
-                AddComboItem(alert, "0175");
-                AddComboItem(alert, "0176");
-                AddComboItem(alert, "0190");
-                AddComboItem(alert, "0193");
-                AddComboItem(alert, "0194");
-                AddComboItem(alert, "0202");
-                AddComboItem(alert, "0209");
-                AddComboItem(alert, "0210");
-                AddComboItem(alert, "0214");
-                AddComboItem(alert, "0194");
-                // Modem Support 
-                AddComboItem(alert, "0203");
-                AddComboItem(alert, "0215");
-                AddComboItem(alert, "0216");
-                AddComboItem(alert, "0152");
-                AddComboItem(alert, "0158");
-                AddComboItem(alert, "0159");
-                AddComboItem(alert, "0161");
-                AddComboItem(alert, "0162");
-                AddComboItem(alert, "0163");
-                AddComboItem(alert, "0164");
-                AddComboItem(alert, "0168");
-                AddComboItem(alert, "0169");
-                AddComboItem(alert, "0183");
-                AddComboItem(alert, "0189");
-                AddComboItem(alert, "0186");
-                AddComboItem(alert, "0191");
-                AddComboItem(alert, "0197");
-                AddComboItem(alert, "0147");
-                AddComboItem(alert, "0185");
-                AddComboItem(alert, "0204");
-                AddComboItem(alert, "0221");
-                AddComboItem(alert, "0220");
-                AddComboItem(alert, "0222");
-                AddComboItem(alert, "0227");
-                AddComboItem(alert, "0633");
-                AddComboItem(alert, "0229");
-                AddComboItem(alert, "0231");
-                AddComboItem(alert, "0233");
-                AddComboItem(alert, "0235");
-                AddComboItem(alert, "0236");
-                AddComboItem(alert, "0230");
-                AddComboItem(alert, "0206");
-                AddComboItem(alert, "0198");
-                AddComboItem(alert, "0199");
-                AddComboItem(alert, "0195");
-                AddComboItem(alert, "0200");
-                AddComboItem(alert, "0201");
-                AddComboItem(alert, "0207");
-                AddComboItem(alert, "0208");
-                AddComboItem(alert, "0213");
-                AddComboItem(alert, "0223");
-                AddComboItem(alert, "0224");
-                AddComboItem(alert, "0225");
-                AddComboItem(alert, "0226");
-                AddComboItem(alert, "0244");
-                AddComboItem(alert, "4019");
-            }
-
-            // Finish adding entries
-            alert.EndUpdate();
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            InitializeComponent();
+            localise(alertTypeStrings);
+            adjustBehaviour();
         }
 
         /// <summary>
-        /// Handles the Load event of the InputOptionPanel control.
+        /// Clean up any resources being used.
         /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void InputOptionPanel_Load(object sender, EventArgs e)
+        protected override void Dispose(bool disposing)
         {
-            int i = 0;
-
-            // The description comes from the alarm point and overwrites any text set earlier
-            // through Description.
-            lblConfigDescription.Text = CommonFunctions.AlarmPoints.GetDescription(MessageConfigBaseInfo.POINT_ID);
-            // ALARM_TYPE is compared for equality, not tested as bits. A value holding both
-            // latchBit and sendResetBit, or any other value, leaves both boxes clear. At most one
-            // box ends up checked as long as the two constants differ.
-            ckLatching.Checked = MessageConfigBaseInfo.ALARM_TYPE == ApplicationConstants.latchBit;
-            ckSendResets.Checked = MessageConfigBaseInfo.ALARM_TYPE == ApplicationConstants.sendResetBit;
-            
-            // Always display third line
+            if (disposing && (components != null))
             {
-                // Copies the MSG_DEST_FAX recipient text into the HID_PAGER_3 box, so both indexes
-                // must lie inside ed_Destination.
-                ed_Destination[(int)Literal.HID_PAGER_3].Text = Destination;
-                ckEscalationType.Checked = EscalationType == 1;
-                txtEscalationDelay.Text = EscalationDelay;
-                txtEscalationRepeats.Text = EscalationRepeats;
-
-                // Activation Type Combo (populate & set selected index)
-            
-                // Load the activation types for the MITEVEX
-                cbActivationType.Items.Add(LiteralsTable[FieldsRoot.ActiveHighText]);
-                // Item order fixes the meaning of InputPin, so new types go at the end to keep
-                // stored indexes pointing at the same type. The tone entries are looked up under
-                // InputVoltageToneText followed by "1" to "4".
-                cbActivationType.Items.Add(LiteralsTable[FieldsRoot.ActiveLowText]);
-                cbActivationType.Items.Add(LiteralsTable[FieldsRoot.InputVoltageToneText + "1"]);
-                cbActivationType.Items.Add(LiteralsTable[FieldsRoot.InputVoltageToneText + "2"]);
-                cbActivationType.Items.Add(LiteralsTable[FieldsRoot.InputVoltageToneText + "3"]);
-                cbActivationType.Items.Add(LiteralsTable[FieldsRoot.InputVoltageToneText + "4"]);
-            
-                // Select the activation type (InputPin corresponds to the ordering above)
-                cbActivationType.SelectedIndex = InputPin;
+                components.Dispose();
             }
-            
+            base.Dispose(disposing);
+        }
 
-            // BEGIN: --- Populates controls with information from MessageConfigBaseInfo and EscalationConfigBaseInfo. ---
-            
-            // UpdateControls .... Populate comboboxes with appropriate alert types for visible controls
-            int j = 0;
-            i = 0;
-            int n;
-            //Fill the stock and escalation alert type controls with appropriate information
-            ComboBox[] AlertTypeComboList = cbActivationMessageAlertType;
-
-            // edsteios.Length sets the row count. cbActivationMessageAlertType,
-            // cbEscalationMessageAlertType, ed_Destination and esceios each need at least that
-            // many elements.
-            for (i = j; i < edsteios.Length; ++i)
+        private string stringsGetEntry(Hashtable ht, string key, string defaultValue)
+        {
+            string ret = defaultValue;
+            if (ht.ContainsKey(key))
             {
-                // BEGIN: ---------------------------------
-                cbActivationMessageAlertType[i].Items.Clear();
-                cbEscalationMessageAlertType[i].Items.Clear();
-                
-                // AlertTypeComboList refers to the same array as cbActivationMessageAlertType, so
-                // these four calls fill the activation list of the row.
-                SetupAlertType(AlertTypeComboList[i], MessagingRoot.Id.HOST);
-                SetupAlertType(AlertTypeComboList[i], MessagingRoot.Id.DISPLAY);
-                SetupAlertType(AlertTypeComboList[i], MessagingRoot.Id.PAGER);
-                SetupAlertType(AlertTypeComboList[i], MessagingRoot.Id.MODEM);
+                ret = (string)ht[key];
+            }
+            return ret;
+        }
 
-                // Only the STOCK configuration adds the per-route entries and fills the escalation
-                // list. For every other type, the escalation list of the row stays empty after the
-                // Clear above.
-                switch (ConfigurationType)
+        /// <summary>
+        /// A count of 0 fills the built-in defaults; otherwise the entries are read from loadPrefix
+        /// plus index, and missing or empty entries are skipped.
+        /// </summary>
+        private void loadComboBox(ComboBox cb, Hashtable ht, string key, string dflt, string loadPrefix, comboLoadDefaultDelegate load)
+        {
+            cb.BeginUpdate();
+            cb.Items.Clear();
+            int numEntries = int.Parse(stringsGetEntry(ht, key, dflt));
+            if (numEntries == 0)
+            {
+                load(cb);
+            }
+            else
+            {
+                for (int i = 0; i < numEntries; i++)
                 {
-                    //Fill the stock comboboxes with appropriate literal text
-                    case ACCTYP.STOCK:
-                        SetupAlertType(cbActivationMessageAlertType[i], MessagingRoot.Id.HOST);
-                        SetupAlertType(cbActivationMessageAlertType[i], MessagingRoot.Id.DISPLAY);
-                        SetupAlertType(cbActivationMessageAlertType[i], MessagingRoot.Id.PAGER);
-                        SetupAlertType(cbActivationMessageAlertType[i], MessagingRoot.Id.MODEM);
-                        // Substring(0, 3) needs at least three characters. An empty or shorter
-                        // recipient address throws ArgumentOutOfRangeException, which is not
-                        // caught in this handler. A "649" prefix adds the AUDIBLE and SPEECH
-                        // entries as well.
-                        switch (ed_Destination[i].Text.Substring(0, 3))
-                        {
-                            case "649":
-                                SetupAlertType(cbActivationMessageAlertType[i], MessagingRoot.Id.AUDIBLE);
-                                SetupAlertType(cbActivationMessageAlertType[i], MessagingRoot.Id.SPEECH);
-                                break;
-                            default:
-                                break;
-                        }
-
-                        SetupAlertType(cbEscalationMessageAlertType[i], MessagingRoot.Id.HOST);
-                        SetupAlertType(cbEscalationMessageAlertType[i], MessagingRoot.Id.DISPLAY);
-                        SetupAlertType(cbEscalationMessageAlertType[i], MessagingRoot.Id.PAGER);
-                        SetupAlertType(cbEscalationMessageAlertType[i], MessagingRoot.Id.MODEM);
-                        // The same three-character precondition applies to the escalation address
-                        // in esceios.
-                        switch (esceios[i].Text.Substring(0, 3))
-                        {
-                            case "649":
-                                SetupAlertType(cbEscalationMessageAlertType[i], MessagingRoot.Id.AUDIBLE);
-                                SetupAlertType(cbEscalationMessageAlertType[i], MessagingRoot.Id.SPEECH);
-                                break;
-                            default:
-                                break;
-                        } 
-                        break;
-
-                    default:
-                        break;
-                }
-
-                // Set appropriate Alert Type entry for the outputs and escalations
-                foreach (ComboBox Selected in cbActivationMessageAlertType)
-                {
-                    for (n = 0; n < cbActivationMessageAlertType[i].Items.Count; n++)
+                    string item = stringsGetEntry(ht, loadPrefix + i, "");
+                    if (item != "")
                     {
-                        ComboItem item = (ComboItem) cbActivationMessageAlertType[i].Items[n];
-
-                        // An entry is selected when its text is exactly four characters long and
-                        // starts with the first three characters of the recipient address. The
-                        // break makes the first such entry win.
-                        if
-                            (
-                            ed_Destination[i].Text.Substring(0, 3) == item.stoID &&
-                            (Selected.SelectedItem != null) &&
-                            (((ComboItem) (Selected.SelectedItem))).stoID != item.stoID
-                            )
-                        {
-                            continue;
-                        }
-                        else if
-                            (
-                            (cbActivationMessageAlertType[i].Items[n].ToString().Substring(0, 3) == ed_Destination[i].Text.Substring(0, 3)) &&
-                            (cbActivationMessageAlertType[i].Items[n].ToString().Length == 4)
-                            )
-                        {
-                            cbActivationMessageAlertType[i].SelectedIndex = n;
-                            break;
-                        }
+                        cb.Items.Add(item);
                     }
                 }
-
-                // Set the default if one of the above loops did not find the correct alert type
-                if (cbActivationMessageAlertType[i].SelectedItem == null)
-                {
-                    // Falls back to index 0, the no-load entry that SetupAlertType always adds
-                    // first, so every row ends Load with a selection.
-                    cbActivationMessageAlertType[i].SelectedIndex = 0;
-                }
-
-                // END: -----------------------------------
             }
-            // END: --- Populates controls with information from MessageConfigBaseInfo and EscalationConfigBaseInfo. ---
+            cb.EndUpdate();
         }
 
-        
-        /// <summary>
-        /// Handles the Click event of the ckLatching control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void ckLatching_Click(object sender, EventArgs e)
+        private void loadDefaultActivationTypes(ComboBox cb)
         {
-            // Click fires after CheckBox has toggled Checked, so this sees the new state.
-            // Unchecking leaves ALARM_TYPE as it was. Clearing ckSendResets from code does not
-            // raise its Click, so the two handlers do not call each other.
-            if (ckLatching.Checked)
-            {
-                //specify that latching is required
-                MessageConfigBaseInfo.ALARM_TYPE = ApplicationConstants.latchBit;
-                //the operator cannot choose to have send resets
-                ckSendResets.Checked = false;
-            }
+            cb.Items.AddRange(defaultActivationTypes);
         }
 
-        /// <summary>
-        /// Handles the Click event of the ckSendResets control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void ckSendResets_Click(object sender, EventArgs e)
+        private void loadDefaultPocsagAlertTypes(ComboBox cb)
         {
-            // Mirror of ckLatching_Click: the two options exclude each other, and unchecking
-            // leaves ALARM_TYPE unchanged.
-            if (ckSendResets.Checked)
-            {
-                //specify that send resets is required
-                MessageConfigBaseInfo.ALARM_TYPE = ApplicationConstants.sendResetBit;
-                //the operator cannot choose to have latching
-                ckLatching.Checked = false;
-            }
+            cb.Items.AddRange(defaultPocsagAlertTypes);
         }
 
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbEscalationMessageAlertType1 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbEscalationMessageAlertType1_SelectedIndexChanged(object sender, EventArgs e)
+        private void loadDefaultSerialAlertTypes(ComboBox cb)
         {
-            // The reset to index 0 in the else branch raises SelectedIndexChanged again. That pass
-            // takes the first branch, because CompareCBText never reports a clash at index 0.
-            if (!CompareCBText(cbEscalationMessageAlertType[1], cbActivationMessageAlertType[1]))
-            {
-                // When there is no clash, the escalation delay and repeats boxes are emptied on
-                // the first pass. If row 0 has no items, the loop body never runs and both boxes
-                // keep their text.
-                for (int i = 0; i < cbEscalationMessageAlertType[0].Items.Count; i++)
-                {
-                    this.txtEscalationDelay.Text = "";
-                    this.txtEscalationRepeats.Text = "";
-                    if (cbEscalationMessageAlertType[0].SelectedIndex == 0) break;
-                }
-            }
-            else this.cbEscalationMessageAlertType[1].SelectedIndex = 0;
+            cb.Items.AddRange(defaultSerialAlertTypes[(int)serialProtocol]);
         }
 
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbEscalationMessageAlertType2 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbEscalationMessageAlertType2_SelectedIndexChanged(object sender, EventArgs e)
+        public void localiseDefault(Hashtable ht)
         {
-            if (!CompareCBText(cbEscalationMessageAlertType[1], cbActivationMessageAlertType[1]))
+            ht.Add(keyActivationType, defaultActivationType);
+            ht.Add(keyNumActivationTypes, defaultNumActivationTypes);
+            ht.Add(keyNumPocsagAlertTypes, defaultNumAlertTypes);
+            foreach (string key in keyNumSerialAlertTypes)
             {
-                for (int i = 0; i < cbEscalationMessageAlertType[0].Items.Count; i++)
-                {
-                    this.txtEscalationDelay.Text = "";
-                    this.txtEscalationRepeats.Text = "";
-                    if (cbEscalationMessageAlertType[0].SelectedIndex == 0) break;
-                }
+                ht.Add(key, defaultNumAlertTypes);
             }
-            else this.cbEscalationMessageAlertType[1].SelectedIndex = 0;
+            ht.Add(keyEscalation, defaultEscalation);
+            ht.Add(keyEscalationRepeats, defaultEscalationRepeats);
+            ht.Add(keyEscalationType, defaultEscalationType);
+            ht.Add(keyEscalationDelay, defaultEscalationDelay);
+            ht.Add(keyRecipient, defaultRecipient);
+            ht.Add(keyLabelDestSendVia, defaultLabelDestSendVia);
+            ht.Add(keyLabelDestAddress, defaultLabelDestAddress);
+            ht.Add(keyActivationDelay, defaultActivationDelay);
+            ht.Add(keyActivationDelayTip, defaultActivationDelayTip);
+            ht.Add(keySendReset, defaultSendReset);
+            ht.Add(keyPulseInput, defaultPulseInput);
+            ht.Add(keyLatching, defaultLatching);
+            ht.Add(keyAlarmManagement, defaultAlarmManagement);
+            ht.Add(keyDescription, defaultDescription);
+            ht.Add(keyViaPocsag, defaultViaPocsag);
+            ht.Add(keyDelayOutOfRange, defaultDelayOutOfRange);
+            ht.Add(keyRepeatsOutOfRange, defaultRepeatsOutOfRange);
+            ht.Add(keyNumericDataOnly, defaultNumericDataOnly);
+            ht.Add(keyDestinationInvalid, defaultDestinationInvalid);
+            ht.Add(keyEscalationInvalid, defaultEscalationInvalid);
         }
 
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbEscalationMessageAlertType3 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbEscalationMessageAlertType3_SelectedIndexChanged(object sender, EventArgs e)
+        public void localise(Hashtable ht)
         {
-            if (!CompareCBText(cbEscalationMessageAlertType[1], cbActivationMessageAlertType[1]))
-            {
-                for (int i = 0; i < cbEscalationMessageAlertType[0].Items.Count; i++)
-                {
-                    this.txtEscalationDelay.Text = "";
-                    this.txtEscalationRepeats.Text = "";
-                    if (cbEscalationMessageAlertType[0].SelectedIndex == 0) break;
-                }
-            }
-            else this.cbEscalationMessageAlertType[1].SelectedIndex = 0;
-        }
+            alertTypeStrings = ht;
+            lblActivationType.Text = stringsGetEntry(ht, keyActivationType, defaultActivationType);
+            groupBoxEscalation.Text = stringsGetEntry(ht, keyEscalation, defaultEscalation);
+            lblEscalationRepeats.Text = stringsGetEntry(ht, keyEscalationRepeats, defaultEscalationRepeats);
+            ckEscalationType.Text = stringsGetEntry(ht, keyEscalationType, defaultEscalationType);
+            lblEscalationDelay.Text = stringsGetEntry(ht, keyEscalationDelay, defaultEscalationDelay);
+            groupBoxRecipients.Text = stringsGetEntry(ht, keyRecipient, defaultRecipient);
+            lblDestSendVia.Text = stringsGetEntry(ht, keyLabelDestSendVia, defaultLabelDestSendVia);
+            lblEscSendVia.Text = lblDestSendVia.Text;
+            lblDestAddress.Text = stringsGetEntry(ht, keyLabelDestAddress, defaultLabelDestAddress);
+            lblEscAddress.Text = lblDestAddress.Text;
+            lblActivationDelay.Text = stringsGetEntry(ht, keyActivationDelay, defaultActivationDelay);
+            Utils.setToolTipText(toolTip, txtActivationDelay, stringsGetEntry(ht, keyActivationDelayTip, defaultActivationDelayTip));
+            ckSendResets.Text = stringsGetEntry(ht, keySendReset, defaultSendReset);
+            ckThreePressInputEnable.Text = stringsGetEntry(ht, keyPulseInput, defaultPulseInput);
+            ckLatching.Text = stringsGetEntry(ht, keyLatching, defaultLatching);
+            groupBoxAlarmManagement.Text = stringsGetEntry(ht, keyAlarmManagement, defaultAlarmManagement);
+            lblConfigDescription.Text = stringsGetEntry(ht, keyDescription, defaultDescription);
+            txtViaPocsag = stringsGetEntry(ht, keyViaPocsag, defaultViaPocsag);
+            delayOutOfRangeMessage = stringsGetEntry(ht, keyDelayOutOfRange, defaultDelayOutOfRange);
+            repeatsOutOfRangeMessage = stringsGetEntry(ht, keyRepeatsOutOfRange, defaultRepeatsOutOfRange);
+            numericDataOnlyMessage = stringsGetEntry(ht, keyNumericDataOnly, defaultNumericDataOnly);
+            destinationInvalidMessage = stringsGetEntry(ht, keyDestinationInvalid, defaultDestinationInvalid);
+            escalationInvalidMessage = stringsGetEntry(ht, keyEscalationInvalid, defaultEscalationInvalid);
 
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbEscalationMessageAlertType4 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbEscalationMessageAlertType4_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (!CompareCBText(cbEscalationMessageAlertType[1], cbActivationMessageAlertType[1]))
-            {
-                for (int i = 0; i < cbEscalationMessageAlertType[0].Items.Count; i++)
-                {
-                    this.txtEscalationDelay.Text = "";
-                    this.txtEscalationRepeats.Text = "";
-                    if (cbEscalationMessageAlertType[0].SelectedIndex == 0) break;
-                }
-            }
-            else this.cbEscalationMessageAlertType[1].SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the Click event of the ckEscalationType control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void ckEscalationType_Click(object sender, EventArgs e)
-        {
-            // Disable escalation controls if checkbox unchecked
-            lblEscalationTime.Enabled = ckEscalationType.Checked;
-            // Only a click updates these. Setting EscalationType or ckEscalationType.Checked from
-            // code leaves the Enabled state as it was.
-            txtEscalationDelay.Enabled = ckEscalationType.Checked;
-            lblEscalationRepeats.Enabled = ckEscalationType.Checked;
-            txtEscalationRepeats.Enabled = ckEscalationType.Checked;
-        }
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbEscalationVia_1 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbEscalationVia_1_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            // Clashes are checked against both cbEscalationMessageAlertType1 and the second
-            // activation row. The reset to 0 re-enters this handler once, and that pass empties
-            // the delay and repeats boxes.
-            if(!CompareCBText(cbEscalationVia_1, cbEscalationMessageAlertType1) && !CompareCBText(cbEscalationVia_1, cbActivationMessageAlertType[1]))
-            {
-                for(int i = 0; i < cbEscalationVia_1.Items.Count; i++)
-                {
-                    this.txtEscalationDelay.Text = "";
-                    this.txtEscalationRepeats.Text = "";
-                    if(cbEscalationVia_1.SelectedIndex == 0) break;
-                }
-            }
-            else this.cbEscalationVia_1.SelectedIndex = 0;
-        }
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbEscalationVia_2 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbEscalationVia_2_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (!CompareCBText(cbEscalationVia_2, cbEscalationMessageAlertType1) && !CompareCBText(cbEscalationVia_2, cbActivationMessageAlertType[1]))
-            {
-                for (int i = 0; i < cbEscalationVia_2.Items.Count; i++)
-                {
-                    this.txtEscalationDelay.Text = "";
-                    this.txtEscalationRepeats.Text = "";
-                    if (cbEscalationVia_2.SelectedIndex == 0) break;
-                }
-            }
-            else this.cbEscalationVia_2.SelectedIndex = 0;
-        }
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbEscalationVia_3 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbEscalationVia_3_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (!CompareCBText(cbEscalationVia_3, cbEscalationMessageAlertType1) && !CompareCBText(cbEscalationVia_3, cbActivationMessageAlertType[1]))
-            {
-                for (int i = 0; i < cbEscalationVia_3.Items.Count; i++)
-                {
-                    this.txtEscalationDelay.Text = "";
-                    this.txtEscalationRepeats.Text = "";
-                    if (cbEscalationVia_3.SelectedIndex == 0) break;
-                }
-            }
-            else this.cbEscalationVia_3.SelectedIndex = 0;
-        }
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbEscalationVia_4 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbEscalationVia_4_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (!CompareCBText(cbEscalationVia_4, cbEscalationMessageAlertType1) && !CompareCBText(cbEscalationVia_4, cbActivationMessageAlertType[1]))
-            {
-                for (int i = 0; i < cbEscalationVia_4.Items.Count; i++)
-                {
-                    this.txtEscalationDelay.Text = "";
-                    this.txtEscalationRepeats.Text = "";
-                    if (cbEscalationVia_4.SelectedIndex == 0) break;
-                }
-            }
-            else this.cbEscalationVia_4.SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the TextChanged event of the edEscalation1 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void edEscalation1_TextChanged(object sender, EventArgs e)
-        {
-            // An eight-character address switches the route from index 0 to index 1. Any other
-            // length switches it back, but only from index 1, so a route the user picked at
-            // another index is left alone. Each switch raises
-            // cbEscalationVia_1_SelectedIndexChanged.
-            if ((esceios[0].Text.Length == 8) && (cbEscalationVia_1.SelectedIndex == 0)) cbEscalationVia_1.SelectedIndex = 1;
-            else if ((esceios[0].Text.Length != 8) && (cbEscalationVia_1.SelectedIndex == 1)) cbEscalationVia_1.SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the edEscalation1 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void edEscalation1_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            try
-            {
-                // When the row has an alert type other than the no-load entry at index 0 and no
-                // address, "64" is filled in. Its length is not 8, so edEscalation1_TextChanged
-                // moves the route back to index 0 if it was at 1. e.Cancel is never set, so focus
-                // always moves on.
-                if (cbEscalationMessageAlertType[0].SelectedIndex > 0 && (esceios[0].Text.Length == 0)) esceios[0].Text = "64";
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the TextChanged event of the edEscalation2 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void edEscalation2_TextChanged(object sender, EventArgs e)
-        {
-            // Same switching rule as edEscalation1_TextChanged, for the second escalation row and
-            // cbEscalationVia_2.
-            if ((esceios[1].Text.Length == 8) && (cbEscalationVia_2.SelectedIndex == 0)) cbEscalationVia_2.SelectedIndex = 1;
-            else if ((esceios[1].Text.Length != 8) && (cbEscalationVia_2.SelectedIndex == 1)) cbEscalationVia_2.SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the edEscalation2 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void edEscalation2_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            try
-            {
-                // Same fill rule as edEscalation1_Validating, for the second escalation row.
-                if (cbEscalationMessageAlertType[1].SelectedIndex > 0 && (esceios[1].Text.Length == 0)) esceios[1].Text = "64";
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the TextChanged event of the edEscalation3 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void edEscalation3_TextChanged(object sender, EventArgs e)
-        {
-            // Same switching rule, for the third escalation row and cbEscalationVia_3.
-            if ((esceios[2].Text.Length == 8) && (cbEscalationVia_3.SelectedIndex == 0)) cbEscalationVia_3.SelectedIndex = 1;
-            else if ((esceios[2].Text.Length != 8) && (cbEscalationVia_3.SelectedIndex == 1)) cbEscalationVia_3.SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the edEscalation3 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void edEscalation3_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            try
-            {
-                // Same fill rule, for the third escalation row.
-                if (cbEscalationMessageAlertType[2].SelectedIndex > 0 && (esceios[2].Text.Length == 0)) esceios[2].Text = "64";
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the TextChanged event of the edEscalation4 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void edEscalation4_TextChanged(object sender, EventArgs e)
-        {
-            // Same switching rule, for the fourth escalation row and cbEscalationVia_4.
-            if ((esceios[3].Text.Length == 8) && (cbEscalationVia_4.SelectedIndex == 0)) cbEscalationVia_4.SelectedIndex = 1;
-            else if ((esceios[3].Text.Length != 8) && (cbEscalationVia_4.SelectedIndex == 1)) cbEscalationVia_4.SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the edEscalation4 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void edEscalation4_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            try
-            {
-                // Same fill rule, for the fourth escalation row.
-                if (cbEscalationMessageAlertType[3].SelectedIndex > 0 && (esceios[3].Text.Length == 0)) esceios[3].Text = "64";
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbActivationMessageAlertType1 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbActivationMessageAlertType1_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (!CompareCBText(cbActivationMessageAlertType[1], cbEscalationMessageAlertType1))
-            {
-                for (int i = 0; i < cbActivationMessageAlertType[0].Items.Count; i++)
-                {
-                    if (cbActivationMessageAlertType[0].SelectedIndex == 0) break;
-                }
-            }
-            else this.cbActivationMessageAlertType[1].SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbActivationMessageAlertType2 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbActivationMessageAlertType2_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (!CompareCBText(cbActivationMessageAlertType[1], cbEscalationMessageAlertType1))
-            {
-                for (int i = 0; i < cbActivationMessageAlertType[0].Items.Count; i++)
-                {
-                    if (cbActivationMessageAlertType[0].SelectedIndex == 0) break;
-                }
-            }
-            else this.cbActivationMessageAlertType[1].SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbActivationMessageAlertType3 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbActivationMessageAlertType3_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (!CompareCBText(cbActivationMessageAlertType[1], cbEscalationMessageAlertType1))
-            {
-                for (int i = 0; i < cbActivationMessageAlertType[0].Items.Count; i++)
-                {
-                    if (cbActivationMessageAlertType[0].SelectedIndex == 0) break;
-                }
-            }
-            else this.cbActivationMessageAlertType[1].SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbActivationMessageAlertType4 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbActivationMessageAlertType4_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (!CompareCBText(cbActivationMessageAlertType[1], cbEscalationMessageAlertType1))
-            {
-                for (int i = 0; i < cbActivationMessageAlertType[0].Items.Count; i++)
-                {
-                    if (cbActivationMessageAlertType[0].SelectedIndex == 0) break;
-                }
-            }
-            else this.cbActivationMessageAlertType[1].SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the TextChanged event of the txtActivationDelay control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void txtActivationDelay_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                // Assigning the filtered text inside TextChanged raises TextChanged again. The
-                // recursion ends once filtering returns the text unchanged.
-                txtActivationDelay.Text = CommonFunctions.Format.FilterNumeric(txtActivationDelay.Text);
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the txtActivationDelay control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void txtActivationDelay_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            // e.Cancel is never set, so the user can always leave the box. The result only updates
-            // the text; nothing is written to MessageConfigBaseInfo here.
-            ActivationDelay = GetDelayText(ActivationDelay);
-        }
-
-        /// <summary>
-        /// Validates Escalation Delay field to ensure a valid number is present
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void txtEscalationDelay_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                txtEscalationDelay.Text = CommonFunctions.Format.FilterNumeric(txtEscalationDelay.Text);
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the txtEscalationDelay control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void txtEscalationDelay_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            // Same as the activation delay: only the text changes, and focus always moves on.
-            EscalationDelay = GetDelayText(EscalationDelay);
-        }
-
-        /// <summary>
-        /// Handles the TextChanged event of the edDestination1 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void edDestination1_TextChanged(object sender, EventArgs e)
-        {
-            // An eight-character recipient address moves the route from index 0 to 1, and any
-            // other length moves it back from 1 to 0. Routes at other indexes are left as the user
-            // set them.
-            if ((edsteios[0].Text.Length == 8) && (cbDestinationVia_1.SelectedIndex == 0)) cbDestinationVia_1.SelectedIndex = 1;
-            else if ((edsteios[0].Text.Length != 8) && (cbDestinationVia_1.SelectedIndex == 1)) cbDestinationVia_1.SelectedIndex = 0;
-        }
-        /// <summary>
-        /// Handles the TextChanged event of the edDestination2 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void edDestination2_TextChanged(object sender, EventArgs e)
-        {
-            if ((edsteios[1].Text.Length == 8) && (cbDestinationVia_2.SelectedIndex == 0)) cbDestinationVia_2.SelectedIndex = 1;
-            else if ((edsteios[1].Text.Length != 8) && (cbDestinationVia_2.SelectedIndex == 1)) cbDestinationVia_2.SelectedIndex = 0;
-        }
-
-
-        /// <summary>
-        /// Handles the TextChanged event of the edDestination3 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void edDestination3_TextChanged(object sender, EventArgs e)
-        {
-            // Source always returns true, so this test never stops the switch to index 1.
-            if ((edsteios[2].Text.Length == 8) && (Source) && (cbDestinationVia_3.SelectedIndex == 0)) cbDestinationVia_3.SelectedIndex = 1;
-            else if ((edsteios[2].Text.Length != 8) && (cbDestinationVia_3.SelectedIndex == 1)) cbDestinationVia_3.SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the TextChanged event of the edDestination4 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void edDestination4_TextChanged(object sender, EventArgs e)
-        {
-            if ((edsteios[3].Text.Length == 8) && (cbDestinationVia_4.SelectedIndex == 0)) cbDestinationVia_4.SelectedIndex = 1;
-            else if ((edsteios[3].Text.Length != 8) && (cbDestinationVia_4.SelectedIndex == 1)) cbDestinationVia_4.SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the edDestination1 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void edDestination1_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            try
-            {
-                // With an alert type past the no-load entry and an empty address, "64" is filled
-                // in. That text is not eight characters long, so the route falls back from index 1
-                // to 0.
-                if (cbActivationMessageAlertType[0].SelectedIndex > 0 && (edsteios[0].Text.Length == 0))
-                    edsteios[0].Text = "64";
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the edDestination2 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void edDestination2_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            try
-            {
-                if (cbActivationMessageAlertType[1].SelectedIndex > 0 && (edsteios[1].Text.Length == 0))
-                    edsteios[1].Text = "64";
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the edDestination3 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void edDestination3_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            try
-            {
-                if (cbActivationMessageAlertType[2].SelectedIndex > 0 && (edsteios[2].Text.Length == 0)) edsteios[2].Text = "64";
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the Validating event of the edDestination4 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void edDestination4_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            try
-            {
-                if (cbActivationMessageAlertType[3].SelectedIndex > 0 && (edsteios[3].Text.Length == 0)) edsteios[3].Text = "64";
-            }
-            catch (System.Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbDestinationVia_1 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbDestinationVia_1_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            // A route that selects the same non-zero position as cbActivationMessageAlertType1 or
-            // the second escalation row is reset to index 0. That reset re-enters this handler
-            // once.
-            if((!CompareCBText(cbDestinationVia_1, cbActivationMessageAlertType1)) && (!CompareCBText(cbDestinationVia_1, cbEscalationMessageAlertType[1])))
-            {
-                for (int i = 0; i < cbDestinationVia_1.Items.Count; i++)
-                {
-                    if (cbDestinationVia_1.SelectedIndex == 0) break;
-                }
-            }
-            else this.cbDestinationVia_1.SelectedIndex = 0;
-        }
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbDestinationVia_2 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbDestinationVia_2_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if ((!CompareCBText(cbDestinationVia_2, cbActivationMessageAlertType1)) && (!CompareCBText(cbDestinationVia_2, cbEscalationMessageAlertType[1])))
-            {
-                for (int i = 0; i < cbDestinationVia_2.Items.Count; i++)
-                {
-                    if (cbDestinationVia_2.SelectedIndex == 0) break;
-                }
-            }
-            else this.cbDestinationVia_2.SelectedIndex = 0;
-        }
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbDestinationVia_3 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbDestinationVia_3_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            // When a change is made to this combobox,
-            // the combo controlpanel grid on the NID directions tab should be updated
-            //do not save the new value to the actual config immediately in case the user exits form without saving changes
-            FormUpdater pFormUpdater = new FormUpdater(
-                            FormUpdater.eGUIRelationship.HIGH__SYNCRONOUS_RELATIONSHIP_TO_MODEM
-                            , cbDestinationVia_3.Text.Trim());
-            // The updater runs before the clash check. When the else branch resets the index to 0,
-            // it therefore runs once with the clashing text and again, on re-entry, with the text
-            // at index 0.
-            pFormUpdater.Updater();
-
-            if ((!CompareCBText(cbDestinationVia_3, cbActivationMessageAlertType1)) && (!CompareCBText(cbDestinationVia_3, cbEscalationMessageAlertType[1])))
-            {
-                for (int i = 0; i < cbDestinationVia_3.Items.Count; i++)
-                {
-                    if (cbDestinationVia_3.SelectedIndex == 0) break;
-                }
-            }
-            else this.cbDestinationVia_3.SelectedIndex = 0;
-        }
-        /// <summary>
-        /// Handles the SelectedIndexChanged event of the cbDestinationVia_4 control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void cbDestinationVia_4_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if ((!CompareCBText(cbDestinationVia_4, cbActivationMessageAlertType1)) && (!CompareCBText(cbDestinationVia_4, cbEscalationMessageAlertType[1])))
-            {
-                for (int i = 0; i < cbDestinationVia_4.Items.Count; i++)
-                {
-                    if (cbDestinationVia_4.SelectedIndex == 0) break;
-                }
-            }
-            else this.cbDestinationVia_4.SelectedIndex = 0;
-        }
-        /// <summary>
-        /// Handles the TextChanged event of the txtMessageDescription control.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void txtMessageDescription_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        /// <summary>
-        /// Compares the selected indexes of two combo boxes.
-        /// </summary>
-        /// <param name="mycombo"></param>
-        /// <param name="myothercombo"></param>
-        /// <returns></returns>
-        private static bool CompareCBText(ComboBox mycombo, ComboBox myothercombo)
-        {
-            // Compares positions, not texts, so a match means the same entry only when both lists
-            // are built in the same order. Index 0, the no-load entry, and -1, nothing selected,
-            // never count as a clash.
-            int index1 = mycombo.SelectedIndex;
-            int index2 = myothercombo.SelectedIndex;
-            if (index1 == index2 && index1 > 0 && mycombo.SelectedIndex > 0)
-            {
-                return true;
-            }
-            else return false;
-        }
-
-        /// <summary>
-        /// Get the value for the delay (activation/escalation) as represented from the user.
-        /// </summary>
-        /// <param name="convertTxt">Value (can be seconds or minutes).</param>
-        /// <returns>Returns the value.</returns>
-        private static string GetDelayText(string convertTxt)
-        {
-            // Max value allowed for Activation and Escalation Delay expressed in milliseconds is 65535
-            // Need to check to see if converted max value is below 65535
-            // Using APMRangeConstants.EVENT_MAX_DELAY to hold maximum value of 32767 rather than type casting to UInt16 resulting in 16383_max possible value
-            bool validValue = true;
-            int maxValueAccepted = 0; // when 0, it means that maximum value accepted has not been set.
-            int enteredValue;
-            int.TryParse(convertTxt, out enteredValue);
-
-            // Only the first matching branch runs. A value above PROGRAM_MAX, or outside the
-            // 16-bit limits, shows a message but keeps the entered text, and that text still goes
-            // through the conversion below. Only a value below PROGRAM_MIN has its text replaced,
-            // by the converted EVENT_MIN_DELAY. Unparsable text reaches these tests as 0, because
-            // TryParse leaves the out value at 0 when it fails.
-            if (enteredValue > PROGRAM_MAX && validValue)
-            {
-                // if MessageBox on top of APM because -1 was passed into function relenquishes modality of APM Form
-                MessageProcess.CallMessageBox(MessageProcess.Key.ENTRY_TOO_BIG_ERROR, APMRangeConstants.EVENT_MAX_DELAY);
-            }
-            else if (enteredValue < PROGRAM_MIN)
-            {
-                // always set Min value
-                convertTxt = ((int)CommonFunctions.Realtime.CtlStart2min(2 * APMRangeConstants.EVENT_MIN_DELAY)).ToString();
-            }
-            else if (enteredValue > APMRangeConstants.U_16BIT_SLACK && validValue == true)
-            {
-                maxValueAccepted = APMRangeConstants.EVENT_MAX_DELAY;
-                MessageProcess.CallMessageBox(MessageProcess.Key.ENTRY_TOO_BIG_ERROR, maxValueAccepted);
-            }
-            else if (enteredValue < APMRangeConstants.U_16BIT_MIN && validValue == true)
-            {
-                maxValueAccepted = APMRangeConstants.EVENT_MAX_DELAY;
-                MessageProcess.CallMessageBox(MessageProcess.Key.ENTRY_TOO_BIG_ERROR, APMRangeConstants.EVENT_MIN_DELAY);
-            }
-
-            // Convert regardless to show user what the KLD will see minutes converted to miliseconds
-            try
-            {
-                // 2 * UInt16 is computed in int, so even 65535 gives 131070 without overflow, and
-                // only UInt16.Parse can throw here. It throws OverflowException for text outside 0
-                // to 65535, such as "70000" or "-1". It throws FormatException for text that is
-                // empty or not a plain integer. A converted result at or above U_16BIT_SLACK is
-                // shown as EVENT_MAX_DELAY instead.
-                int convertedVal = (int)(CommonFunctions.Realtime.CtlStart2min(2 * UInt16.Parse(convertTxt)));
-                
-                // check to make sure converted value is within range then display
-                if (convertedVal < APMRangeConstants.U_16BIT_SLACK)
-                    convertTxt = convertedVal.ToString();
-                else
-                    convertTxt = APMRangeConstants.EVENT_MAX_DELAY.ToString();
-            }
-            catch (System.OverflowException)
-            {
-                // The text that failed to parse is replaced by the maximum, so the box shows
-                // EVENT_MAX_DELAY rather than the out-of-range entry.
-                convertTxt = APMRangeConstants.EVENT_MAX_DELAY.ToString();
-                MessageProcess.CallMessageBox(MessageProcess.Key.ENTRY_TOO_BIG_ERROR, APMRangeConstants.EVENT_MAX_DELAY);
-            }
-            catch (System.FormatException)
-            {
-            }
-            finally
-            {
-                // The finally block also runs after the swallowed FormatException. Empty input
-                // therefore comes back as EVENT_MIN_DELAY in raw form, without the conversion the
-                // other paths apply. Non-empty unparsable text, such as a single space, is
-                // returned unchanged.
-                if (convertTxt.Length == 0)
-                    convertTxt = APMRangeConstants.EVENT_MIN_DELAY.ToString();
-            }
-
-            // The returned text replaces the box contents, so a later Validating pass on the same
-            // box feeds the already converted value through the conversion again.
-            return (string)convertTxt;
-        }
-
-        /// <summary>
-        /// Validates the escalation repeats_ validating.
-        /// </summary>
-        /// <param name="sender">The sender.</param>
-        /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-        private void txtEscalationRepeats_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            // Any non-empty value shows the message with ESCALATION_MIN_REPEAT. The text is not
-            // parsed, changed or stored, and e.Cancel stays false.
-            if (txtEscalationRepeats.Text.Length > 0)
-            {
-                // if MessageBox on top of APM because -1 was passed into function relenquishes modality of APM Form
-                MessageProcess.CallMessageBox(MessageProcess.Key.ESCALATION_REPEAT_CHANGED, APMRangeConstants.ESCALATION_MIN_REPEAT);
-            }
+            loadComboBox(cbActivationType, ht, keyNumActivationTypes, defaultNumActivationTypes,
+                activationTypeLoadPrefix, loadDefaultActivationTypes);
+            loadMessageViaCombos("");
+            updateControls();
         }
 
         #endregion
 
+        // ***********************************************************************
+        // Control updates
+        // ***********************************************************************
+        #region Control updates
+
+        /// <summary>
+        /// Selects index when the combo holds it; otherwise the selection is left alone.
+        /// </summary>
+        private void updateOneCombo(ComboBox cb, int index)
+        {
+            if ((index >= 0) && (index < cb.Items.Count))
+            {
+                cb.SelectedIndex = index;
+            }
+        }
+
+        private void updateDescriptionMessageControl()
+        {
+            txtMessageDescription.Text = descriptionMessage;
+        }
+
+        private void updateDestination1Control() { edDestination1.Text = destination1; }
+        private void updateDestination2Control() { edDestination2.Text = destination2; }
+        private void updateDestination3Control() { edDestination3.Text = destination3; }
+        private void updateDestination4Control() { edDestination4.Text = destination4; }
+        private void updateEscalation1Control() { edEscalation1.Text = escalation1; }
+        private void updateEscalation2Control() { edEscalation2.Text = escalation2; }
+        private void updateEscalation3Control() { edEscalation3.Text = escalation3; }
+        private void updateEscalation4Control() { edEscalation4.Text = escalation4; }
+
+        private void updateActivationAlertType1Control() { updateOneCombo(cbActivationMessageAlertType1, activationAlertType1); }
+        private void updateActivationAlertType2Control() { updateOneCombo(cbActivationMessageAlertType2, activationAlertType2); }
+        private void updateActivationAlertType3Control() { updateOneCombo(cbActivationMessageAlertType3, activationAlertType3); }
+        private void updateActivationAlertType4Control() { updateOneCombo(cbActivationMessageAlertType4, activationAlertType4); }
+        private void updateEscalationAlertType1Control() { updateOneCombo(cbEscalationMessageAlertType1, escalationAlertType1); }
+        private void updateEscalationAlertType2Control() { updateOneCombo(cbEscalationMessageAlertType2, escalationAlertType2); }
+        private void updateEscalationAlertType3Control() { updateOneCombo(cbEscalationMessageAlertType3, escalationAlertType3); }
+        private void updateEscalationAlertType4Control() { updateOneCombo(cbEscalationMessageAlertType4, escalationAlertType4); }
+
+        private void updateDestinationVia1Control() { updateOneCombo(cbDestinationVia_1, destination1ViaPocsag ? 0 : 1); }
+        private void updateDestinationVia2Control() { updateOneCombo(cbDestinationVia_2, destination2ViaPocsag ? 0 : 1); }
+        private void updateDestinationVia3Control() { updateOneCombo(cbDestinationVia_3, destination3ViaPocsag ? 0 : 1); }
+        private void updateDestinationVia4Control() { updateOneCombo(cbDestinationVia_4, destination4ViaPocsag ? 0 : 1); }
+
+        /// <summary>
+        /// Entry 0 of the activation list is "not used"; a used input shows its type one further on.
+        /// </summary>
+        private void updateActivationTypeControl()
+        {
+            updateOneCombo(cbActivationType, inputEnabled ? activationType + 1 : 0);
+            enableInput();
+        }
+
+        private void updateActivationDelayControl() { txtActivationDelay.Text = activationDelay.ToString(); }
+        private void updateEscalationDelayControl() { txtEscalationDelay.Text = escalationDelay.ToString(); }
+        private void updateEscalationRepeatsControl() { txtEscalationRepeats.Text = escalationRepeats.ToString(); }
+
+        /// <summary>
+        /// Everything but the activation list follows InputEnabled, so a used input can be edited
+        /// and an unused one can only be switched on.
+        /// </summary>
+        private void enableInput()
+        {
+            txtMessageDescription.Enabled = inputEnabled;
+            groupBoxRecipients.Enabled = inputEnabled;
+            groupBoxEscalation.Enabled = inputEnabled;
+            groupBoxAlarmManagement.Enabled = inputEnabled;
+        }
+
+        /// <summary>
+        /// POCSAG is always on the via lists; the choice is only open when serial is licensed too.
+        /// </summary>
+        private void adjustBehaviour()
+        {
+            bool choice = serialLicensed;
+            cbDestinationVia_1.Enabled = choice;
+            cbDestinationVia_2.Enabled = choice;
+            cbDestinationVia_3.Enabled = choice;
+            cbDestinationVia_4.Enabled = choice;
+            cbEscalationVia_1.Enabled = choice && escalationEnabled;
+            cbEscalationVia_2.Enabled = choice && escalationEnabled;
+            cbEscalationVia_3.Enabled = choice && escalationEnabled;
+            cbEscalationVia_4.Enabled = choice && escalationEnabled;
+        }
+
+        /// <summary>
+        /// The escalation destinations, repeats and cyclic flag only mean something with a delay.
+        /// </summary>
+        private void enableEscalationDependantControls(bool enable)
+        {
+            edEscalation1.Enabled = enable;
+            edEscalation2.Enabled = enable;
+            edEscalation3.Enabled = enable;
+            edEscalation4.Enabled = enable;
+            cbEscalationMessageAlertType1.Enabled = enable;
+            cbEscalationMessageAlertType2.Enabled = enable;
+            cbEscalationMessageAlertType3.Enabled = enable;
+            cbEscalationMessageAlertType4.Enabled = enable;
+            txtEscalationRepeats.Enabled = enable;
+            lblEscalationRepeats.Enabled = enable;
+            ckEscalationType.Enabled = enable;
+            adjustBehaviour();
+        }
+
+        #endregion
+
+        // ***********************************************************************
+        // Alert types and via lists
+        // ***********************************************************************
+        #region Alert types
+
+        /// <summary>
+        /// Refills an alert type list; the stored alert type survives the refill and is selected
+        /// again when the new list holds it.
+        /// </summary>
+        private void fillAlertTypeCombo(ComboBox cb, bool viaPocsag, ref int alertType)
+        {
+            int keep = alertType;
+            if (viaPocsag)
+            {
+                loadComboBox(cb, alertTypeStrings, keyNumPocsagAlertTypes, defaultNumAlertTypes,
+                    pocsagAlertTypeLoadPrefix, loadDefaultPocsagAlertTypes);
+            }
+            else
+            {
+                loadComboBox(cb, alertTypeStrings, keyNumSerialAlertTypes[(int)serialProtocol], defaultNumAlertTypes,
+                    serialAlertTypeLoadPrefixes[(int)serialProtocol], loadDefaultSerialAlertTypes);
+            }
+            alertType = keep;
+            updateOneCombo(cb, keep);
+        }
+
+        private ComboBox destinationAlertTypeCombo(int slot)
+        {
+            ComboBox[] combos = { cbActivationMessageAlertType1, cbActivationMessageAlertType2, cbActivationMessageAlertType3, cbActivationMessageAlertType4 };
+            return combos[slot - 1];
+        }
+
+        private ComboBox escalationAlertTypeCombo(int slot)
+        {
+            ComboBox[] combos = { cbEscalationMessageAlertType1, cbEscalationMessageAlertType2, cbEscalationMessageAlertType3, cbEscalationMessageAlertType4 };
+            return combos[slot - 1];
+        }
+
+        private void alertTypeDest(int slot, bool viaPocsag)
+        {
+            switch (slot)
+            {
+                case 1: fillAlertTypeCombo(destinationAlertTypeCombo(slot), viaPocsag, ref activationAlertType1); break;
+                case 2: fillAlertTypeCombo(destinationAlertTypeCombo(slot), viaPocsag, ref activationAlertType2); break;
+                case 3: fillAlertTypeCombo(destinationAlertTypeCombo(slot), viaPocsag, ref activationAlertType3); break;
+                case 4: fillAlertTypeCombo(destinationAlertTypeCombo(slot), viaPocsag, ref activationAlertType4); break;
+            }
+        }
+
+        private void alertTypeEsc(int slot, bool viaPocsag)
+        {
+            switch (slot)
+            {
+                case 1: fillAlertTypeCombo(escalationAlertTypeCombo(slot), viaPocsag, ref escalationAlertType1); break;
+                case 2: fillAlertTypeCombo(escalationAlertTypeCombo(slot), viaPocsag, ref escalationAlertType2); break;
+                case 3: fillAlertTypeCombo(escalationAlertTypeCombo(slot), viaPocsag, ref escalationAlertType3); break;
+                case 4: fillAlertTypeCombo(escalationAlertTypeCombo(slot), viaPocsag, ref escalationAlertType4); break;
+            }
+        }
+
+        private void alertTypeDestPogsag(int slot) { alertTypeDest(slot, true); }
+        private void alertTypeDestSerial(int slot) { alertTypeDest(slot, false); }
+        private void alertTypeEscPogsag(int slot) { alertTypeEsc(slot, true); }
+        private void alertTypeEscSerial(int slot) { alertTypeEsc(slot, false); }
+
+        /// <summary>
+        /// Called when the serial protocol changes: every slot lists the alert types of its own
+        /// route again.
+        /// </summary>
+        public void loadAlertTypeCombos(EProtocols protocol)
+        {
+            serialProtocol = protocol;
+            for (int slot = 1; slot <= 4; slot++)
+            {
+                alertTypeDest(slot, destinationViaPocsag(slot - 1));
+                alertTypeEsc(slot, escalationViaPocsag(slot - 1));
+            }
+        }
+
+        /// <summary>
+        /// Each via list holds POCSAG, then the serial protocol's name when there is one. The
+        /// stored routes are kept and selected again.
+        /// </summary>
+        public void loadMessageViaCombos(string viaLabel)
+        {
+            bool[] dest = { destination1ViaPocsag, destination2ViaPocsag, destination3ViaPocsag, destination4ViaPocsag };
+            bool[] esc = { escalation1ViaPocsag, escalation2ViaPocsag, escalation3ViaPocsag, escalation4ViaPocsag };
+            ComboBox[] combos = { cbDestinationVia_1, cbDestinationVia_2, cbDestinationVia_3, cbDestinationVia_4,
+                                  cbEscalationVia_1, cbEscalationVia_2, cbEscalationVia_3, cbEscalationVia_4 };
+            foreach (ComboBox cb in combos)
+            {
+                cb.BeginUpdate();
+                cb.Items.Clear();
+                cb.Items.Add(txtViaPocsag);
+                if (viaLabel.Length > 0)
+                {
+                    cb.Items.Add(viaLabel);
+                }
+                cb.EndUpdate();
+            }
+            destination1ViaPocsag = dest[0]; destination2ViaPocsag = dest[1];
+            destination3ViaPocsag = dest[2]; destination4ViaPocsag = dest[3];
+            escalation1ViaPocsag = esc[0]; escalation2ViaPocsag = esc[1];
+            escalation3ViaPocsag = esc[2]; escalation4ViaPocsag = esc[3];
+            updateDestinationVia1Control();
+            updateDestinationVia2Control();
+            updateDestinationVia3Control();
+            updateDestinationVia4Control();
+            updateEscalationVia1Control();
+            updateEscalationVia2Control();
+            updateEscalationVia3Control();
+            updateEscalationVia4Control();
+            loadAlertTypeCombos(serialProtocol);
+        }
+
+        #endregion
         // ***********************************************************************
         // Component layout
         // ***********************************************************************
