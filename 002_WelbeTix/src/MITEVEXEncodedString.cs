@@ -8,15 +8,15 @@ namespace WelbeTix {
         /// </summary>
         private const int NUM_ENCODINGS = 2; // english|french
 
-		private string[] encodedStrings = new string[NUM_ENCODINGS];
+		internal string[] strings = new string[NUM_ENCODINGS];
 
 		public MITEVEXEncodedString () {
 		}
 
         public string this[int index] {
-            get { return encodedStrings[index]; }
+            get { return strings[index]; }
             // Indexes outside 0 to 1 throw IndexOutOfRangeException.
-            set { encodedStrings[index] = value; }
+            set { strings[index] = value; }
         }
 	} // class
 }

@@ -912,7 +912,7 @@ namespace WelbeTix
             {
                 if (i < numLicensed)
                 {
-                    Input x = configData.Inputs[i];
+                    InputConfig x = configData.Inputs[i];
                     string s = String.Format("{0}: {1}", i + 1, getTitle(configData.Inputs[i]));
 
                     cb.Items.Add(s);
