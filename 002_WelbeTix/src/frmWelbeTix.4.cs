@@ -36,14 +36,8 @@ namespace WelbeTix {
 		// *************************************************************************
         private void buttonCancel_Click(object sender, System.EventArgs e) {
             resetSidebarButtons ();
-            // Options are saved and the application exits only when the exit dialog returns true;
-            // otherwise the form stays open unchanged.
-            if (exitDialog ()) {
-                // Options are saved before Application.Exit, because nothing after that call in
-                // this handler can be relied on to run.
-                saveOptions ();
-                Application.Exit();
-            }
+            // Closing asks to confirm and saves the options, so the user is asked once.
+            Close();
         } 
 
 
