@@ -17,6 +17,7 @@ namespace TalnoVan {
 		private const int DEFAULT_PROTOCOL_SMS = 1;
 		private const int DEFAULT_PROTOCOL_TAP = 2;
 		private const int DEFAULT_PROTOCOL_SCOPEIN = 3;
+		private const int DEFAULT_PROTOCOL_SPECTRALINK = 4;
 
 	  private const int NUM_DEFAULT_CODE_PAGES = 14;
 	  private int[] defaultCodePageList = {936, 1200, 1201, 1250, 1251, 1252, 1253, 1254, 1255, 1256, 1257, 1258, 20127, 65001};
@@ -39,8 +40,8 @@ namespace TalnoVan {
 		/// These arrays run parallel to each other and are indexed by the DEFAULT_PROTOCOL_
 		/// constants.
 		/// </summary>
-		private string[] DefaultProtocolNames = { "Kirk", "SMS", "TAP", "Scope In" };
-		private bool[] DefaultProtocolOutputs = { true, true, true, false };
+		private string[] DefaultProtocolNames = { "Kirk", "SMS", "TAP", "Scope In", "Spectralink" };
+		private bool[] DefaultProtocolOutputs = { true, true, true, false, true };
 
 		private const string keyNumPortProtocols = "numPortOutputConfigProtocols"; //UID
 		private const string defaultNumPortProtocols = "0";
@@ -400,6 +401,7 @@ namespace TalnoVan {
             cb.Items.Add(DefaultProtocolNames[DEFAULT_PROTOCOL_SMS]);
             cb.Items.Add(DefaultProtocolNames[DEFAULT_PROTOCOL_TAP]);
             cb.Items.Add(DefaultProtocolNames[DEFAULT_PROTOCOL_SCOPEIN]);
+            cb.Items.Add(DefaultProtocolNames[DEFAULT_PROTOCOL_SPECTRALINK]);
         }
 
         private string outputProtocolGetDefaultName(int protocolIndex)
@@ -670,9 +672,8 @@ namespace TalnoVan {
 					enablePortOption(true);
 					break;
 				}
-				// This case does not assign protocolIsOutput, so it keeps the value from the
-				// protocol selected before.
 				case EProtocols.protocolSpectralink: {
+					protocolIsOutput = DefaultProtocolOutputs[DEFAULT_PROTOCOL_SPECTRALINK];
 					baudRate = spectralinkBaudrate;
 					updatePortParams();
 					showModemOption(false);

@@ -429,8 +429,8 @@ namespace TalnoVan
 			// here still sees the previous protocol's panels.
 			notify();
 
-			// Every sub-panel is hidden first, so a protocol with no case below, including SMS,
-			// leaves only the port options showing.
+			// Every sub-panel is hidden first, so a protocol with no case below (Scope In) leaves
+			// only the port options showing.
 			kirkOptionPanel.Visible=false;
 			smsOptionPanel.Visible=false;
 			tapOptionPanel.Visible=false;
@@ -441,6 +441,9 @@ namespace TalnoVan
 			{
 				case (int)EProtocols.protocolKirk:
 					kirkOptionPanel.Visible=true;
+					break;
+				case (int)EProtocols.protocolSMS:
+					smsOptionPanel.Visible=true;
 					break;
 				case (int)EProtocols.protocolTAP:
 					tapOptionPanel.Visible=true;

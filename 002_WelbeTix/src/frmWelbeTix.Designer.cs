@@ -664,6 +664,7 @@ namespace WelbeTix
 			this.txtThreePressPrefix.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("txtThreePressPrefix.TextAlign")));
 			this.toolTip1.SetToolTip(this.txtThreePressPrefix, resources.GetString("txtThreePressPrefix.ToolTip"));
 			this.txtThreePressPrefix.Visible = ((bool)(resources.GetObject("txtThreePressPrefix.Visible")));
+			this.txtThreePressPrefix.TextChanged += new System.EventHandler(this.txtThreePressPrefix_TextChanged);
 			this.txtThreePressPrefix.WordWrap = ((bool)(resources.GetObject("txtThreePressPrefix.WordWrap")));
 			// 
 			// txtEscalationMessage
@@ -690,6 +691,7 @@ namespace WelbeTix
 			this.txtEscalationMessage.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("txtEscalationMessage.TextAlign")));
 			this.toolTip1.SetToolTip(this.txtEscalationMessage, resources.GetString("txtEscalationMessage.ToolTip"));
 			this.txtEscalationMessage.Visible = ((bool)(resources.GetObject("txtEscalationMessage.Visible")));
+			this.txtEscalationMessage.TextChanged += new System.EventHandler(this.txtEscalationMessage_TextChanged);
 			this.txtEscalationMessage.WordWrap = ((bool)(resources.GetObject("txtEscalationMessage.WordWrap")));
 			// 
 			// txtResetPrefix
@@ -716,6 +718,7 @@ namespace WelbeTix
 			this.txtResetPrefix.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("txtResetPrefix.TextAlign")));
 			this.toolTip1.SetToolTip(this.txtResetPrefix, resources.GetString("txtResetPrefix.ToolTip"));
 			this.txtResetPrefix.Visible = ((bool)(resources.GetObject("txtResetPrefix.Visible")));
+			this.txtResetPrefix.TextChanged += new System.EventHandler(this.txtResetPrefix_TextChanged);
 			this.txtResetPrefix.WordWrap = ((bool)(resources.GetObject("txtResetPrefix.WordWrap")));
 			// 
 			// lblThreePressPrefix
