@@ -1970,7 +1970,15 @@ namespace TalnoVan
         {
             if (complete != null)
             {
-                complete();
+                // Queued behind the log lines the comms thread posted, so they are shown first.
+                if (Created)
+                {
+                    BeginInvoke(complete);
+                }
+                else
+                {
+                    complete();
+                }
             }
         }
 

@@ -30,6 +30,9 @@ namespace WelbeTix
 		private const string backgroundBlueKey = "BackgroundBlue";
 		private const string showSplashKey = "ShowSplash";
 		private const string selectedLanguageKey = "SelectedLanguage";
+		private const string useSocketKey = "UseSocket";
+		private const string targetIPKey = "TargetIP";
+		private const string socketPortKey = "SocketPort";
 
 		private string resourcePath;
 		Hashtable configTable = new Hashtable ();
@@ -422,6 +425,63 @@ namespace WelbeTix
 			set
 			{
 				stringsSetEntry (configTable, showSplashKey, Convert.ToString (value));
+			}
+		}
+
+		/// <summary>
+		/// True when the device link goes over TCP to TargetIP:SocketPort instead of a serial port.
+		/// </summary>
+		public bool UseSocket
+		{
+			get
+			{
+				string val = stringsGetEntry (configTable, useSocketKey, "False");
+				try
+				{
+					bool b = Convert.ToBoolean (val);
+					return b;
+				}
+				catch
+				{
+					return false;
+				}
+			}
+			set
+			{
+				stringsSetEntry (configTable, useSocketKey, Convert.ToString (value));
+			}
+		}
+
+		public string TargetIP
+		{
+			get
+			{
+				return stringsGetEntry (configTable, targetIPKey, "");
+			}
+			set
+			{
+				stringsSetEntry (configTable, targetIPKey, value);
+			}
+		}
+
+		public int SocketPort
+		{
+			get
+			{
+				string val = stringsGetEntry (configTable, socketPortKey, "0");
+				try
+				{
+					int i = Convert.ToInt32 (val);
+					return i;
+				}
+				catch
+				{
+					return 0;
+				}
+			}
+			set
+			{
+				stringsSetEntry (configTable, socketPortKey, Convert.ToString (value));
 			}
 		}
 

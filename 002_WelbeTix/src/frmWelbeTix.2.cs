@@ -228,6 +228,11 @@ namespace WelbeTix
                 autoDetect = options.AutoDetect;
                 portOptions = options.PortOptions;
 
+                // the device link's TCP mode, set before the device page is given the port
+                commPort.useSocket = options.UseSocket;
+                commPort.targetIP = options.TargetIP;
+                commPort.socketPort = options.SocketPort;
+
                 bkRed = options.BackgroundRed;
                 bkGreen = options.BackgroundGreen;
                 bkBlue = options.BackgroundBlue;
