@@ -1486,6 +1486,12 @@ namespace TalnoVan
 
         public void setProgressBarRange(int min, int max)
         {
+            // The comms thread calls this too; the bar is only touched on the UI thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)delegate { setProgressBarRange(min, max); });
+                return;
+            }
             progressBarLoading.Minimum = min;
             progressBarLoading.Maximum = max;
             resetProgressBarPosition();
@@ -1493,6 +1499,11 @@ namespace TalnoVan
 
         private void resetProgressBarPosition()
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(resetProgressBarPosition));
+                return;
+            }
             progressBarLoading.Value = 0;
         }
 
@@ -1502,6 +1513,11 @@ namespace TalnoVan
         /// </summary>
         private void setProgressBarPosition(int percent)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)delegate { setProgressBarPosition(percent); });
+                return;
+            }
             int range = progressBarLoading.Maximum - progressBarLoading.Minimum;
             int result = range * percent;
 
@@ -1952,7 +1968,15 @@ namespace TalnoVan
         {
             EventArgs e = new EventArgs();
 
-            OnNotify(e);
+            // Listeners reload their pages, so the comms thread hands the call to the UI thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)delegate { OnNotify(e); });
+            }
+            else
+            {
+                OnNotify(e);
+            }
         }
         #endregion
 
@@ -2369,7 +2393,8 @@ namespace TalnoVan
         {
             updateNotification(txtMsgOperationCanceled + "\n");
             stopOperation = true;
-            if (commsThread != null)
+            // Only a transfer still running is stopped; a finished one has already reported.
+            if ((commsThread != null) && commsThread.IsAlive)
             {
                 commsThread.Interrupt();
                 if (commsThread.Join(10000) == false)
@@ -2894,8 +2919,7 @@ namespace TalnoVan
             write8((byte)(crc & 0x0FF));
             write8((byte)((crc >> 8) & 0x0FF));
             commPort.deassertDTR();
-            // This sets a control property directly from the comms thread.
-            progressBarLoading.Value = 0;
+            resetProgressBarPosition();
             return;
         }
 
@@ -3077,7 +3101,6 @@ namespace TalnoVan
             // The total is the payload plus 7 framing bytes: STX, address, command, two length
             // bytes, and the two CRC bytes. For example, a 300-byte config gives a range of 307.
             setProgressBarRange(0, len + 7);
-            progressBarLoading.Value = 0;
             commPort.assertDTR();
             b = STX;
             crc = CalcCrc(crc, b);

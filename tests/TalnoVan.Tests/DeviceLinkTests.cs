@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.Collections.Specialized;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -52,16 +50,6 @@ namespace TalnoVan.Tests
 			}
 			Application.DoEvents();
 			return Get<RichTextBox>(page, "rtCommsInfo").Text;
-		}
-
-		// The unit keeps text in fixed fields padded with zeros.
-		private static string Dump(ConfigData c)
-		{
-			ListDictionary d = new ListDictionary();
-			c.saveData(d);
-			string s = "";
-			foreach (DictionaryEntry e in d) s += e.Key + "=" + Convert.ToString(e.Value).TrimEnd('\0') + "\n";
-			return s;
 		}
 
 		[Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Specialized;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -46,6 +48,23 @@ namespace TalnoVan.Tests
 		public static void Click(object form, string handler)
 		{
 			Call(form, handler, form, EventArgs.Empty);
+		}
+
+		// A user's click: the control's own OnClick, which toggles a check box and raises Click.
+		public static void UserClick(Control c)
+		{
+			Call(c, "OnClick", EventArgs.Empty);
+		}
+
+		// The configuration as key=value lines. The unit keeps text in fixed fields padded with
+		// zeros, so trailing zeros are dropped.
+		public static string Dump(ConfigData c)
+		{
+			ListDictionary d = new ListDictionary();
+			c.saveData(d);
+			string s = "";
+			foreach (DictionaryEntry e in d) s += e.Key + "=" + Convert.ToString(e.Value).TrimEnd('\0') + "\n";
+			return s;
 		}
 
 		public static T Get<T>(object o, string field)

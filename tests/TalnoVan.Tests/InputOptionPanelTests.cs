@@ -25,11 +25,6 @@ namespace TalnoVan.Tests
 			return !e.Cancel;
 		}
 
-		private static void Click(Control c)
-		{
-			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
-		}
-
 		// As frmWelbeTix.loadInputValues fills it for a licensed input.
 		private static InputOptionPanel LoadedPanel()
 		{
@@ -63,7 +58,7 @@ namespace TalnoVan.Tests
 			Field<ComboBox>(panel, "cbActivationType").SelectedIndex = 3;
 			Field<ComboBox>(panel, "cbActivationMessageAlertType1").SelectedIndex = 3;
 			Field<ComboBox>(panel, "cbDestinationVia_3").SelectedIndex = 1;
-			Click(Field<CheckBox>(panel, "ckLatching"));
+			FormDriver.UserClick(Field<CheckBox>(panel, "ckLatching"));
 			Field<TextBox>(panel, "txtMessageDescription").Text = "Back door";
 
 			Assert.Equal(12, panel.ActivationDelay);

@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,15 +10,6 @@ namespace TalnoVan.Tests
 {
 	public class WelbeTixFormTests
 	{
-		private static string Dump(ConfigData c)
-		{
-			ListDictionary d = new ListDictionary();
-			c.saveData(d);
-			string s = "";
-			foreach (DictionaryEntry e in d) s += e.Key + "=" + e.Value + "\n";
-			return s;
-		}
-
 		// Inputs set behind the licence: the count licensed directly, then the inputs filled.
 		private static void FillInputs(ConfigData c)
 		{

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TalnoVan;
 using WelbeTix;
@@ -25,11 +24,6 @@ namespace TalnoVan.Tests
 			panel.PocsagLicensed = true;
 			panel.SerialLicensed = true;
 			return form;
-		}
-
-		private static void UserClick(Control c)
-		{
-			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 		}
 
 		[Fact]
