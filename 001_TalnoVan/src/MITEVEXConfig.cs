@@ -860,9 +860,7 @@ namespace TalnoVan {
 
 			// configValid turns true once the CRC matches, before any field is decoded.
 			configValid = true;
-			// The licence key is read as a fixed 15 bytes, one char per byte. EncodeRawConfigData
-			// writes however many chars the key holds, so only a 15-char key keeps every later
-			// field at the offset this decoder expects.
+			// The licence key is read as a fixed 15 bytes, one char per byte, as EncodeRawConfigData writes it.
 			licenseKey = new char[15];
 			for(i=0; i<15; i++)
 			{
@@ -1068,9 +1066,13 @@ namespace TalnoVan {
 			this.write16(data, ref index, (ushort)0);
 			// License Key
 			charArray = config.licenseKey.ToCharArray();
-			for (i = 0; i < charArray.Length; i++)
+			for (i = 0; i < 15; i++)
 			{
-				this.write8(data, ref index, (byte)charArray[i]);
+				// a fixed 15 bytes, a shorter key padded with zeros
+				if (i < charArray.Length)
+					this.write8(data, ref index, (byte)charArray[i]);
+				else
+					this.write8(data, ref index, 0);
 			}
 			// Operating Mode 
 			this.write8(data, ref index, config.operatingMode);

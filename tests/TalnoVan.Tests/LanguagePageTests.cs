@@ -10,13 +10,16 @@ namespace TalnoVan.Tests
 	public class LanguagePageTests
 	{
 		[Fact]
-		public void ChoosingFrenchRelabelsTheWindow()
+		public void ChoosingFrenchThenEnglishRelabelsTheWindow()
 		{
-			// the build puts strings.fr.txt beside the program
-			string shipped = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "strings.fr.txt");
-			string besideProgram = Path.Combine(Application.StartupPath, "strings.fr.txt");
-			if (Path.GetFullPath(shipped) != Path.GetFullPath(besideProgram))
-				File.Copy(shipped, besideProgram, true);
+			// the build puts strings.fr.txt and strings.en.txt beside the program
+			foreach (string name in new[] { "strings.fr.txt", "strings.en.txt" })
+			{
+				string shipped = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, name);
+				string besideProgram = Path.Combine(Application.StartupPath, name);
+				if (Path.GetFullPath(shipped) != Path.GetFullPath(besideProgram))
+					File.Copy(shipped, besideProgram, true);
+			}
 			frmWelbeTix form = Start();
 			Click(form, "buttonSelectLanguage_Click");
 			ListBox languages = Get<ListBox>(form, "listBoxSelectLanguage");
@@ -28,6 +31,11 @@ namespace TalnoVan.Tests
 			Assert.Equal("fr", Get<string>(form, "selectedLanguage"));
 			Assert.Equal("Lire fichier", Get<Button>(form, "buttonLoadFromFile").Text);
 			Assert.Equal("Licence Key", Get<Label>(Get<LicenseOptionPanel>(form, "licenseOptionPanel"), "lblLicenseKey").Text);
+
+			languages.SelectedIndex = languages.FindString("English");
+
+			Assert.Equal("en", Get<string>(form, "selectedLanguage"));
+			Assert.Equal("Load From File", Get<Button>(form, "buttonLoadFromFile").Text);
 			form.Dispose();
 		}
 	}

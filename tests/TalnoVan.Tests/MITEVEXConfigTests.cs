@@ -6,10 +6,10 @@ namespace TalnoVan.Tests
 {
 	public class MITEVEXConfigTests
 	{
-		private static MITEVEXConfig filledConfig()
+		private static MITEVEXConfig filledConfig(string key = null)
 		{
 			MITEVEXConfig c = new MITEVEXConfig();
-			c.LicenseKey = new MLicense().encodeLicense(1234, 0);
+			c.LicenseKey = key ?? new MLicense().encodeLicense(1234, 0);
 			c.setCodePage(0, 1252);
 			c.setCodePage(1, 1252);
 			c.setInputEnabled(2, true);
@@ -38,17 +38,22 @@ namespace TalnoVan.Tests
 			return c;
 		}
 
-		[Fact]
-		public void EncodedImageDecodesToTheSameConfiguration()
+		// A key shorter than its 15-byte field (none, as after Load Defaults) leaves the later
+		// fields where the decoder reads them.
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void EncodedImageDecodesToTheSameConfiguration(bool emptyKey)
 		{
+			string key = emptyKey ? "" : new MLicense().encodeLicense(1234, 0);
 			int len = 0;
-			byte[] image = filledConfig().EncodeRawConfigData(ref len);
+			byte[] image = filledConfig(key).EncodeRawConfigData(ref len);
 
 			MITEVEXConfig d = new MITEVEXConfig();
 			d.DecodeRawConfigData(len, image);
 
 			Assert.True(d.configIsValid());
-			Assert.Equal(new MLicense().encodeLicense(1234, 0), d.LicenseKey);
+			Assert.Equal(key, d.LicenseKey.TrimEnd('\0'));
 			Assert.True(d.getInputEnabled(2));
 			Assert.Equal("Door open", d.getInputMessage(2, 0).TrimEnd('\0'));
 			Assert.Equal("Door open serial", d.getInputMessage(2, 1).TrimEnd('\0'));

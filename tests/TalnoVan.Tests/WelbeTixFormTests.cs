@@ -32,6 +32,50 @@ namespace TalnoVan.Tests
 		}
 
 		[Fact]
+		public void SplashConnectOpensNoUnlicensedPage()
+		{
+			File.WriteAllText(OptionsPath, "ShowSplash=True\n");
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (f is SplashScreen)
+					{
+						timer.Stop();
+						Get<Button>(f, "SplashReadSettings_button").PerformClick();
+						return;
+					}
+				}
+			};
+			timer.Start();
+			frmWelbeTix form = new frmWelbeTix();
+			form.Show();
+
+			Assert.False(Get<Button>(form, "buttonTransmitterConfig").Visible);
+			Assert.False(Get<Button>(form, "buttonSerialConfig").Visible);
+			Assert.False(Get<Button>(form, "buttonAlarmInputs").Visible);
+			Assert.True(Get<Button>(form, "buttonLicensing").Visible);
+			timer.Dispose();
+			form.Dispose();
+		}
+
+		[Fact]
+		public void SaveStraightAfterStartWritesTheDefaultPrefixes()
+		{
+			frmWelbeTix form = Start();
+			// what Save To File collects before it validates and writes
+			Call(form, "collectConfigData");
+			ConfigData c = Get<ConfigData>(form, "configData");
+
+			Assert.Equal("Reset ", c.getResetPrefixMessage(0));
+			Assert.Equal("Esc ", c.getEscalationMessage(0));
+			Assert.Equal("Urgent ", c.getThreePressPrefixMessage(0));
+			form.Dispose();
+		}
+
+		[Fact]
 		public void LoadDefaultsResetsTheConfiguration()
 		{
 			frmWelbeTix form = Start();
