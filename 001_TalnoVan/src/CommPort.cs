@@ -176,7 +176,10 @@ namespace TalnoVan
 			
 			// Asks the driver for a 16384-byte receive queue and a 1024-byte transmit queue.
 			if(!SetupComm(hComm, 16384, 1024))
+			{
+				Close();
 				throw new ApplicationException("Buffer cannot be set");
+			}
 
 			GetCommTimeouts(hComm, ref cto);
 			// An interval of -1 (MAXDWORD) with zero total timeouts makes ReadFile return at once
@@ -208,7 +211,10 @@ namespace TalnoVan
 			dcb.StopBits = StopBits;
 
 			if(!SetCommState(hComm,ref dcb))
+			{
+				Close();
 				throw new ApplicationException("Comm Port Can Not Be Opened");
+			}
 
 			// always clear the port after opening
 			flushRx();
@@ -226,6 +232,7 @@ namespace TalnoVan
 			if(hComm != INVALID_HANDLE_VALUE)
 			{
 				CloseHandle(hComm);
+				hComm = INVALID_HANDLE_VALUE;
 				Opened = false;
 			}
 		}
@@ -467,8 +474,15 @@ namespace TalnoVan
 					foreach( System.Net.IPAddress Address in IPHostInfo.AddressList )
 					{
 						System.Net.IPEndPoint	endpoint = new System.Net.IPEndPoint(Address,this.socketPort);
-						this.sock = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork,System.Net.Sockets.SocketType.Stream,System.Net.Sockets.ProtocolType.Tcp);
-						this.sock.Connect(endpoint);
+						this.sock = new System.Net.Sockets.Socket(Address.AddressFamily,System.Net.Sockets.SocketType.Stream,System.Net.Sockets.ProtocolType.Tcp);
+						try
+						{
+							this.sock.Connect(endpoint);
+						}
+						catch( System.Net.Sockets.SocketException se )
+						{
+							System.Console.WriteLine(se.Message);
+						}
 						if(this.sock.Connected)
 						{
 							// Non-blocking, so Receive never waits. ReadSocket limits each read to
@@ -477,7 +491,10 @@ namespace TalnoVan
 							break;
 						}
 						else
+						{
+							this.sock.Close();
 							this.sock = null;
+						}
 					}
 				}
 				catch( System.ArgumentNullException ane )
@@ -502,8 +519,8 @@ namespace TalnoVan
 				if(this.sock.Connected)
 				{
 					this.sock.Shutdown(System.Net.Sockets.SocketShutdown.Both);
-					this.sock.Close();
 				}
+				this.sock.Close();
 				this.sock = null;
 			}
 		}

@@ -323,7 +323,7 @@ namespace TalnoVan {
 				case 1200:
 					return 6;
 				default:
-					return 4;
+					return 3;
 			}
 		}
 
@@ -848,9 +848,13 @@ namespace TalnoVan {
 			config.thisSize = this.read16(data, ref index);
 			config.CRC = read16(data, ref index);
 			// The CRC covers bytes from offset 4 (after the size and CRC words) up to thisSize,
-			// matching how EncodeRawConfigData computes it. thisSize comes from the data itself
-			// and is not checked against len or the buffer length, so a value below 4 or beyond
-			// the buffer makes the range invalid.
+			// matching how EncodeRawConfigData computes it. thisSize comes from the data itself,
+			// so a value beyond the buffer rejects the image like a CRC mismatch.
+			if (config.thisSize > data.Length)
+			{
+				resetConfig();
+				return;
+			}
 			ushort crc = this.Generate_CRC16(data, index, (config.thisSize - index));
 			if (crc != config.CRC)
 			{
@@ -873,10 +877,14 @@ namespace TalnoVan {
 			config.codePage[1] = read16(data, ref index);
 			enc0 = getEncoder(config.codePage[0]);
 			enc1 = getEncoder(config.codePage[1]);
-			// If either stored code page has no available Encoding, decoding stops here with
-			// configValid already true; the header, licence key, mode and code pages are set and
-			// everything after keeps its previous values.
-			if ( (enc0 == null) || (enc1 == null) ) return;
+			// If either stored code page has no available Encoding, decoding stops here and the
+			// configuration is reported invalid; the header, licence key, mode and code pages are
+			// set and everything after keeps its previous values.
+			if ( (enc0 == null) || (enc1 == null) )
+			{
+				configValid = false;
+				return;
+			}
 
 			// Input configurations
 			for (i = 0; i < MITEVEX_NUM_INPUTS; i++)
@@ -996,8 +1004,8 @@ namespace TalnoVan {
 			// Port protocol parameters
 			config.portProtocol = read8(data, ref index);
 			// The image holds the real baud rate, for example 9600, while config.baudRate holds a
-			// list index, for example 3. An unlisted rate on the wire becomes index 4 (4800), not
-			// the 9600 default of the reverse mapping.
+			// list index, for example 3. An unlisted rate on the wire becomes index 3 (9600), the
+			// default of the reverse mapping.
 			config.baudRate = (ushort)baudRateToIndex(read16(data, ref index));
 			// Data bits, parity and stop bits are stored here as indexes. 2 maps to index 1 and
 			// any other value to 0; EncodeRawConfigData maps them back with the FromIndex helpers.

@@ -388,6 +388,10 @@ namespace TalnoVan
             // Any transfer is stopped before the handles go away, because the comms thread posts
             // updates to this control.
             cancelOperation();
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -1047,6 +1051,7 @@ namespace TalnoVan
                 {
                     if (commPort.useSocket)
                     {
+                        updatingPortSelection = false;
                         return;
                     }
                     int previousSelection = cbPortSelection.SelectedIndex;
@@ -1085,7 +1090,11 @@ namespace TalnoVan
                         previousSelection = -1;
                     }
 
-                    // Set this to something that is always correct.
+                    // Set this to something that is always correct, also when ports have gone.
+                    if (previousSelection >= cbPortSelection.Items.Count)
+                    {
+                        previousSelection = 0;
+                    }
                     if (cbPortSelection.Items.Count > 0)
                     {
                         cbPortSelection.SelectedIndex = previousSelection;
@@ -1410,11 +1419,11 @@ namespace TalnoVan
             }
             bool result = false;
             string sPort = Convert.ToString(cbPortSelection.SelectedItem);
-            // This drops the "COM" prefix. A non-numeric rest, such as the placeholder, fails the
-            // conversion and is reported as unavailable.
-            string sPortNum = sPort.Remove(0, 3);
             try
             {
+                // This drops the "COM" prefix. No selection, or a non-numeric rest such as the
+                // placeholder, fails here and is reported as unavailable.
+                string sPortNum = sPort.Remove(0, 3);
                 int port = Convert.ToInt32(sPortNum);
                 result = portIsAvailable(port);
             }
@@ -2152,9 +2161,10 @@ namespace TalnoVan
                     }
                 }
             }
-            catch
+            catch (Exception e)
             {
                 failed = true;
+                updateNotificationAsynch(txtConfigSaveFailed + "\n" + e.Message + "\n");
             }
             finally
             {
@@ -2244,9 +2254,11 @@ namespace TalnoVan
                 // getRawConfigLen rather than assume new data.
                 notify();
             }
-            catch
+            catch (Exception e)
             {
                 failed = true;
+                updateNotificationAsynch(txtConfigLoadFailed + "\n" + e.Message + "\n");
+                notify();
             }
             finally
             {

@@ -44,8 +44,8 @@ namespace TalnoVan
         private const int TAP_MAXIMUM_MESSAGES = 9999;
 
         /// <summary>
-        /// Starts false and is recomputed only when the max-messages box loses focus, so isValid()
-        /// reports false until the user has left that field at least once.
+        /// Starts false and is recomputed when MaxMessages is set and when the max-messages box
+        /// loses focus.
         /// </summary>
         private bool maxMessagesIsValid = false;
         private System.Windows.Forms.GroupBox groupBoxTAPOptions;
@@ -88,6 +88,7 @@ namespace TalnoVan
             // A fresh ErrorProvider bound to this control is created after InitializeComponent,
             // which does not create one; it must exist before refreshControls reads it below.
             errorProviderOutOfRange = new ErrorProvider((ContainerControl)this);
+            components.Add(errorProviderOutOfRange);
             errorProviderOutOfRange.BlinkRate = 1000;
             errorProviderOutOfRange.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
 
@@ -455,9 +456,10 @@ namespace TalnoVan
             set
             {
                 maxMessages = value;                
-                // Only writes the text box and does not validate it, so setting 0 or a value over
-                // 9999 shows it without an error icon and leaves isValid() unchanged.
+                // Writes the text box and validates it, so isValid() follows the value set; 0 or
+                // a value over 9999 shows the error icon.
                 loadMaxMessages();
+                maxMessagesIsValid = validateMaxMessages();
             }
         }
 
@@ -618,7 +620,8 @@ namespace TalnoVan
 			if (s.TrimStart(' ').Length > 0) 
             {
                 // The result is ignored here, so maxMessagesIsValid only changes when the field
-                // loses focus, even though the icon appears as soon as the text is out of range.
+                // loses focus or MaxMessages is set, even though the icon appears as soon as the
+                // text is out of range.
                 validateMaxMessages();
             }
 		}

@@ -762,26 +762,29 @@ namespace TalnoVan
 			setToolTipText(toolTip1,cbPocsagCharSet,fillPocsagCodePageTip);
 		}
 
-		private void transmitterChange()
+		private void transmitterChange(bool newTransmitter)
 		{
 			// set default values when a new transmitter is selected
-			switch (transmitter)
+			if (newTransmitter)
 			{
-				// Both transmitter kinds reset the four flags to false. Any other index leaves
-				// them as they are.
-				case transmitterCommtech:	// Commtech - default value for PTT etc. fields
-											pttInvert=false;
-											dataInvert=false;
-											carrierDetect=false;
-											carrierDetectInvert=false;
-				break;
+				switch (transmitter)
+				{
+					// Both transmitter kinds reset the four flags to false. Any other index leaves
+					// them as they are.
+					case transmitterCommtech:	// Commtech - default value for PTT etc. fields
+												pttInvert=false;
+												dataInvert=false;
+												carrierDetect=false;
+												carrierDetectInvert=false;
+					break;
 
-				case transmitterCustom:		// Custom - default value for PTT etc. fields
-											pttInvert=false;
-											dataInvert=false;
-											carrierDetect=false;
-											carrierDetectInvert=false;
-				break;
+					case transmitterCustom:		// Custom - default value for PTT etc. fields
+												pttInvert=false;
+												dataInvert=false;
+												carrierDetect=false;
+												carrierDetectInvert=false;
+					break;
+				}
 			}
 
 			// enable PTT, CarrierDetect and DataInvert fields if custom transmitter selected
@@ -795,7 +798,7 @@ namespace TalnoVan
 				groupBoxTransmitterStates.Enabled = false;
 				groupBoxTransmitterStates.Visible = false;
 			}
-			// The checkboxes are redrawn from the reset flags. This also re-applies the
+			// The checkboxes are redrawn from the flags. This also re-applies the
 			// transmitter and speed selections.
 			updateControls();
 		}
@@ -1049,10 +1052,11 @@ namespace TalnoVan
 		private void cbTransmitterConfigTransmitter_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// This handler also runs when the Transmitter setter or updateControls changes the
-			// index, not only on user input. Each run resets the invert and carrier flags to
-			// false.
+			// index, not only on user input. Only a different transmitter resets the invert and
+			// carrier flags to false; re-selecting the stored one keeps them.
+			bool newTransmitter = (transmitter != cbTransmitterConfigTransmitter.SelectedIndex);
 			transmitter = cbTransmitterConfigTransmitter.SelectedIndex;
-			this.transmitterChange();
+			this.transmitterChange(newTransmitter);
 			notify();
 		}
 

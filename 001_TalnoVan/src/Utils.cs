@@ -63,9 +63,10 @@ namespace TalnoVan
             string itemStr = "";
 
             // create reader & open file
+            XmlTextReader textReader = null;
             try
             {
-                XmlTextReader textReader = new XmlTextReader(filePath);
+                textReader = new XmlTextReader(filePath);
 
                 // read until end of file
                 while (textReader.Read())
@@ -151,15 +152,18 @@ namespace TalnoVan
             {
                 Console.WriteLine("###error: " + ex.Message);
             }
+            finally
+            {
+                // Also on a repeated id, whose exception goes on to the caller.
+                if (textReader != null)
+                    textReader.Close();
+            }
 
             return ht;
         }
 
         public static void storeLanguageFile(Hashtable ht, string filePath)
         {
-            // temp hack
-            ht.Clear();
-
             // create writer to open and write to file
             StreamWriter sw;
 

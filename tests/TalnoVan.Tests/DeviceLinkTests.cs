@@ -89,6 +89,45 @@ namespace TalnoVan.Tests
 		}
 
 		[Fact]
+		public void WithNoPortTheLoadIsRefusedWithAMessage()
+		{
+			// no serial port opens here, so no port is selected
+			frmWelbeTix form = Start();
+			Click(form, "buttonLoadFromDevice_Click");
+			MITEVEXDeviceComms page = Get<MITEVEXDeviceComms>(form, "mitevexDeviceCommsPanel");
+
+			string shown = null;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (f != form)
+					{
+						timer.Stop();
+						shown = f.Text;
+						f.Close();
+						return;
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				Click(page, "buttonLoad_Click");
+			}
+			finally
+			{
+				timer.Dispose();
+			}
+
+			Assert.NotNull(shown);
+			Assert.False(Get<bool>(page, "loadInProgress"));
+			form.Dispose();
+		}
+
+		[Fact]
 		public void WrongTargetAddressIsReportedAsNotResponding()
 		{
 			// RS-485, whose poll carries the address; the unit answers address 1 only

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.IO;
 using System.Windows.Forms;
 using TalnoVan;
@@ -37,6 +38,19 @@ namespace TalnoVan.Tests
 			Assert.Equal("en", Get<string>(form, "selectedLanguage"));
 			Assert.Equal("Load From File", Get<Button>(form, "buttonLoadFromFile").Text);
 			form.Dispose();
+		}
+
+		[Fact]
+		public void StoredLanguageFileLoadsBack()
+		{
+			Hashtable table = new Hashtable();
+			table.Add("buttonLoadFromFile", "Lire fichier");
+			string file = Path.Combine(Path.GetTempPath(), "welbetix-language.xml");
+
+			Utils.storeLanguageFile(table, file);
+
+			Assert.Single(table);
+			Assert.Equal("Lire fichier", Utils.loadLanguageFile(file)["buttonLoadFromFile"]);
 		}
 	}
 }

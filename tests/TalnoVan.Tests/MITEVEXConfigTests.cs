@@ -95,6 +95,25 @@ namespace TalnoVan.Tests
 		}
 
 		[Fact]
+		public void ImageWithAnUnknownCodePageIsNotValid()
+		{
+			int len = 0;
+			MITEVEXConfig c = filledConfig();
+			byte[] image = c.EncodeRawConfigData(ref len);
+			// the POCSAG code page after size, CRC, 15-byte key and mode, then the CRC made again
+			image[20] = 0x39;
+			image[21] = 0x30;
+			ushort crc = (ushort)FormDriver.Call(c, "Generate_CRC16", image, 4, len - 4);
+			image[2] = (byte)crc;
+			image[3] = (byte)(crc >> 8);
+
+			MITEVEXConfig d = new MITEVEXConfig();
+			d.DecodeRawConfigData(len, image);
+
+			Assert.False(d.configIsValid());
+		}
+
+		[Fact]
 		public void SerialRecordGivesAKeyThatLicensesNothing()
 		{
 			// 32-bit serial number 0x12345678, low byte first, then capabilities 0.

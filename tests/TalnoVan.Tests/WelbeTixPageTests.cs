@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using TalnoVan;
@@ -51,6 +52,12 @@ namespace TalnoVan.Tests
 			Assert.Equal(2, panel.Speed);
 			Assert.Equal(1, Get<ComboBox>(panel, "cbTransmitterConfigTransmitter").SelectedIndex);
 			Assert.True(panel.PttInvert);
+
+			// relabelling, as the language page does, keeps the custom transmitter's settings
+			Call(form, "loadResources", CultureInfo.CurrentCulture);
+			Assert.Equal(1, panel.Transmitter);
+			Assert.True(panel.PttInvert);
+			Assert.True(panel.CarrierDetect);
 			form.Dispose();
 		}
 
@@ -81,6 +88,8 @@ namespace TalnoVan.Tests
 				if (protocol != 3)
 					Assert.Equal(names[protocol], via.Items[1]);
 			}
+			// the default maximum of TAP messages, as the page loads it, is valid
+			Assert.True(Get<TAPOptionPanel>(serial, "tapOptionPanel").isValid());
 
 			Get<ComboBox>(port, "cbPortOutputConfigProtocol").SelectedIndex = 2;
 			Get<ComboBox>(port, "cbPortOutputConfigBaudRate").SelectedIndex = 5;
