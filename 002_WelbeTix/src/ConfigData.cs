@@ -419,7 +419,7 @@ namespace WelbeTix
 		{
 			for (int i = 0; i < NUM_ENCODINGS; i++)
 			{
-				list.Add (configCodePagePrefixMessage + i.ToString (), codePage [i]);
+				list.Add (configCodePagePrefixMessage + i.ToString (), codePage [i].ToString ());
 				list.Add (configResetPrefixMessage + i.ToString (), resetPrefixMessage [i]);
 				list.Add (configEscalationMessage + i.ToString (), escalationMessage [i]);
 				list.Add (configThreePressPrefixMessage + i.ToString (), threePressPrefixMessage [i]);
@@ -444,9 +444,9 @@ namespace WelbeTix
 
 			list.Add (configLicenseKey, licenseKey);
 			list.Add (configPortProtocolTAPPassword, portProtocolTAPPassword);
-			list.Add (configPortProtocolTAPMaxMessages, portProtocolTAPMaxMessages);
-			list.Add (configPortProtocolTAPSessionTimeout, portProtocolTAPSessionTimeout);
-			list.Add (configPortProtocolKirkMSFSetupII, portProtocolKirkMSFSetupII);
+			list.Add (configPortProtocolTAPMaxMessages, portProtocolTAPMaxMessages.ToString ());
+			list.Add (configPortProtocolTAPSessionTimeout, portProtocolTAPSessionTimeout.ToString ());
+			list.Add (configPortProtocolKirkMSFSetupII, portProtocolKirkMSFSetupII.ToString ());
 
 			for (int i = 0; i < inputs.NumInputs (); i++)
 			{

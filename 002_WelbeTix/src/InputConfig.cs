@@ -321,7 +321,7 @@ namespace WelbeTix
             bool retval = true;
 
             //Ensure there are no conflicting options selected
-            if (isStateChange() || LatchResetAll || disableMessaging)
+            if (isStateChange() || ThreePressInputEnable || LatchResetAll || disableMessaging)
             {
                 retval = false;
 
@@ -550,7 +550,7 @@ namespace WelbeTix
         {
             int retval = defaultValue;
             if (list.Contains(key))
-                retval = int.Parse((string)list[key]);
+                retval = int.Parse(Convert.ToString(list[key]));
             return retval;
         }
 
@@ -558,7 +558,7 @@ namespace WelbeTix
         {
             bool retval = defaultValue;
             if (list.Contains(key))
-                retval = bool.Parse((string)list[key]);
+                retval = bool.Parse(Convert.ToString(list[key]));
             return retval;
         }
 
@@ -581,6 +581,9 @@ namespace WelbeTix
                 key = prefix + inputDescription + i.ToString();
                 description[i] = loadStringEntry(list, key, description[i]);
             }
+
+            key = prefix + inputMessageType;
+            messageType = loadIntEntry(list, key, messageType);
 
             key = prefix + inputActivationType;
             activationType = loadIntEntry(list, key, activationType);

@@ -82,7 +82,7 @@ namespace WelbeTix
 
 		/// <summary>
 		/// Turns the stored percentage into a fraction, e.g. "75" gives 0.75 and the default "100"
-		/// gives 1.0.
+		/// gives 1.0, as does an entry that is not a whole number.
 		/// </summary>
 		public double OpacityValue
 		{
@@ -96,7 +96,7 @@ namespace WelbeTix
 				}
 				catch
 				{
-					val = 100.0;
+					val = 1.0;
 				}
 				return val;
 			}
@@ -562,9 +562,10 @@ namespace WelbeTix
 		private bool loadConfiguration (string filename)
 		{
 			char[] keyValueSep = {'='};
+			FileStream      fs        = null;
 			try 
 			{
-				FileStream      fs        = new FileStream(filename, FileMode.Open, FileAccess.Read);
+				fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
 				StreamReader    streamR   = new StreamReader(fs, new System.Text.ASCIIEncoding());
 				string			s;
 
@@ -587,6 +588,12 @@ namespace WelbeTix
 			catch 
 			{
 				return false;
+			}
+			finally
+			{
+				// A read that stops part way leaves the file closed too.
+				if (fs != null)
+					fs.Close ();
 			}
 
 			return true;

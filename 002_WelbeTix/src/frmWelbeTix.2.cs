@@ -23,11 +23,11 @@ namespace WelbeTix
 		{
             try
             {
-                // Any exception that reaches this point, whatever its cause, is reported with the
-                // same fixed, untranslated message, because no strings have been loaded yet.
+                // A security exception is reported with a fixed, untranslated message, because no
+                // strings have been loaded yet; any other error goes on with its own message.
                 Application.Run(new frmWelbeTix());
             }
-            catch 
+            catch (System.Security.SecurityException)
             {
                 MessageBox.Show(null, "This program cannot be run from a network", "Program security violation", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
@@ -275,7 +275,11 @@ namespace WelbeTix
 
             // The DPI is passed down but RecursiveSetFontSize keeps each font's own size, so the
             // fonts are rebuilt with the same values.
-            float dpiX = this.CreateGraphics().DpiX;
+            float dpiX;
+            using (Graphics g = this.CreateGraphics())
+            {
+                dpiX = g.DpiX;
+            }
             RecursiveSetFontSize(this.Controls, dpiX);
 
             // Options must be loaded before the version label and splash screen, because they set
@@ -578,25 +582,31 @@ namespace WelbeTix
             ht.Clear();
 
             string s;
-            while ((s = reader.ReadLine()) != null)
+            try
             {
-                // A line with no '=' or with more than one '=' gives a split length other than 2
-                // and is dropped, so a translated value can never contain '='.
-                string[] keyPair = s.Split(equalsChar);
-                if (keyPair.Length == 2)
+                while ((s = reader.ReadLine()) != null)
                 {
-                    // Only the key part is tested, so "# note=x" is skipped as a comment while a
-                    // line whose value begins with '#' is kept.
-                    if (!commentLine(keyPair[0]))
+                    // A line with no '=' or with more than one '=' gives a split length other than 2
+                    // and is dropped, so a translated value can never contain '='.
+                    string[] keyPair = s.Split(equalsChar);
+                    if (keyPair.Length == 2)
                     {
-                        // Hashtable.Add throws on a repeated key, so a strings file with the same
-                        // key on two lines stops the load part way through.
-                        ht.Add(keyPair[0], keyPair[1]);
+                        // Only the key part is tested, so "# note=x" is skipped as a comment while a
+                        // line whose value begins with '#' is kept.
+                        if (!commentLine(keyPair[0]))
+                        {
+                            // Hashtable.Add throws on a repeated key, so a strings file with the same
+                            // key on two lines stops the load part way through.
+                            ht.Add(keyPair[0], keyPair[1]);
+                        }
                     }
                 }
             }
-            reader.Close();
-            f.Close();
+            finally
+            {
+                reader.Close();
+                f.Close();
+            }
         }
 
         private void defaultStrings()

@@ -424,12 +424,12 @@ namespace WelbeTix {
             serialOptionPanel.CodePageSerial = codePageSerial;
         }
         /// <summary>
-        /// Any report still open from an earlier check is hidden first, so at most one report
+        /// Any report still open from an earlier check is closed first, so at most one report
         /// window is shown. It is shown only when validation fails.
         /// </summary>
         private bool validateConfiguration() {
             if(validationReport != null) {
-                validationReport.Hide();
+                validationReport.Dispose();
                 validationReport = null;
             }
             bool valid = configData.validate();
@@ -784,6 +784,7 @@ namespace WelbeTix {
                 }
             }
             e.Graphics.DrawString(title,font,brush,e.Bounds,StringFormat.GenericDefault);
+            font.Dispose();
         }
         private void frmAimProgrammer_DragEnter(object sender, System.Windows.Forms.DragEventArgs e) {
             e.Effect = DragDropEffects.None;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -22,6 +23,7 @@ namespace TalnoVan.Tests
 			input.setDestinationAddress(0, "1234");
 			input.setDestViaPocsag(1, false);
 			input.ThreePressInputEnable = true;
+			input.MessageType = 2;
 			c.Inputs[3].setDestinationAddress(0, "99");
 		}
 
@@ -112,6 +114,14 @@ namespace TalnoVan.Tests
 			Assert.Equal(saved, Dump(Get<ConfigData>(form, "configData")));
 			Assert.Equal("Front door", c.Inputs[2].getDescription(0));
 			Assert.False(c.Inputs[2].getDestViaPocsag(1));
+			Assert.Equal(2, c.Inputs[2].MessageType);
+
+			// the same settings through a list, without the file
+			ListDictionary list = new ListDictionary();
+			c.saveData(list);
+			ConfigData copy = new ConfigData();
+			copy.loadData(list);
+			Assert.Equal(saved, Dump(copy));
 			form.Dispose();
 		}
 
@@ -157,6 +167,13 @@ namespace TalnoVan.Tests
 			Assert.False(report.Visible);
 			report = Get<ValidationReport>(form, "validationReport");
 			Assert.Contains("More than One Disable Messaging input defined.", Get<ListBox>(report, "listBoxErrors").Items.Cast<string>());
+
+			// a latching input that is also pulsed
+			c.Inputs[2].DisableMessaging = false;
+			c.Inputs[0].ThreePressInputEnable = true;
+			Assert.False((bool)Call(form, "validateConfiguration"));
+			report = Get<ValidationReport>(form, "validationReport");
+			Assert.Contains("Input 1: Latching defined but Pulsing also defined", Get<ListBox>(report, "listBoxErrors").Items.Cast<string>());
 			report.Dispose();
 			form.Dispose();
 		}
