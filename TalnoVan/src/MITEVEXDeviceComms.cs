@@ -11,11 +11,11 @@ namespace TalnoVan
     {
         // These are the special protocol characters
         static byte STX = 0x02;
+        static byte ACK = 0x00;
         /// <summary>
         /// This sits in the same reply position as ACK. It marks a refusal, after which a reason
         /// byte follows.
         /// </summary>
-        static byte ACK = 0x00;
         static byte NACK = 0xFF;
 
         // These are the two valid commands to the device
@@ -364,7 +364,7 @@ namespace TalnoVan
             this.selectedRs485Baud = 9600;
             this.selectedRs232Baud = 19200;
             this.selectedPort = 1;
-            this.selectedMode = 0;
+            this.selectedMode = mode232;
             this.selectedTarget = 1;
 
             preferedBaudRate = 9600;
@@ -918,12 +918,11 @@ namespace TalnoVan
 
         private TextBox textBoxFromUpDownControl(NumericUpDown ud)
         {
-            UpDownBase udb = (UpDownBase)ud;
-            for (int i = 0; i < udb.Controls.Count; i++)
+            for (int i = 0; i < ud.Controls.Count; i++)
             {
-                if (udb.Controls[i] is TextBox)
+                if (ud.Controls[i] is TextBox)
                 {
-                    return udb.Controls[i] as TextBox;
+                    return ud.Controls[i] as TextBox;
                 }
             }
             return null;
@@ -976,7 +975,7 @@ namespace TalnoVan
 
             // Mode 0 is RS-232. With auto-detect on, the baud and options selectors are hidden
             // because the search chooses them.
-            if (selectedMode == 0)
+            if (selectedMode == mode232)
             {
                 gpTargetAddress.Visible = false;
 
@@ -1759,9 +1758,9 @@ namespace TalnoVan
                     temp = temp.Remove(0, 3);
                     commPort.PortNum = Int32.Parse(temp);
                     commPort.BaudRate = getBaudRate();
-                    commPort.ByteSize = (byte)getEightDataBitsValue(); ;
-                    commPort.StopBits = (byte)getOneStopBitValue(); ;
-                    commPort.Parity = (byte)getNoParityValue(); ;
+                    commPort.ByteSize = (byte)getEightDataBitsValue();
+                    commPort.StopBits = (byte)getOneStopBitValue();
+                    commPort.Parity = (byte)getNoParityValue();
                     try
                     {
                         commPort.Open();
@@ -2036,8 +2035,7 @@ namespace TalnoVan
         {
             if (Created)
             {
-                MITEVEXDeviceComms.ProgressRxHandler Pd = new MITEVEXDeviceComms.ProgressRxHandler(this.rxBytes);
-                this.BeginInvoke(Pd, new object[] { numBytes });
+                this.BeginInvoke(new MITEVEXDeviceComms.ProgressRxHandler(this.rxBytes), new object[] { numBytes });
             }
         }
 
@@ -2046,8 +2044,7 @@ namespace TalnoVan
         /// </summary>
         public void UpdateProgressTxAsynch(int numBytes)
         {
-            MITEVEXDeviceComms.ProgressTxHandler Pd = new MITEVEXDeviceComms.ProgressTxHandler(this.txBytes);
-            this.BeginInvoke(Pd, new object[] { numBytes });
+            this.BeginInvoke(new MITEVEXDeviceComms.ProgressTxHandler(this.txBytes), new object[] { numBytes });
         }
 
         /// <summary>
@@ -2055,8 +2052,7 @@ namespace TalnoVan
         /// </summary>
         public void updateNotificationAsynch(string msg)
         {
-            MITEVEXDeviceComms.UpdateNotificationHandler Pd = new MITEVEXDeviceComms.UpdateNotificationHandler(this.updateNotification);
-            this.BeginInvoke(Pd, new object[] { msg });
+            this.BeginInvoke(new MITEVEXDeviceComms.UpdateNotificationHandler(this.updateNotification), new object[] { msg });
         }
 
 
@@ -2065,8 +2061,7 @@ namespace TalnoVan
         /// </summary>
         public void updateTxDisplayHexAsynch(int numBytes, byte[] buf)
         {
-            MITEVEXDeviceComms.UpdateTxDisplayHexHandler Pd = new MITEVEXDeviceComms.UpdateTxDisplayHexHandler(this.updateTxDisplayHex);
-            this.BeginInvoke(Pd, new object[] { numBytes, buf });
+            this.BeginInvoke(new MITEVEXDeviceComms.UpdateTxDisplayHexHandler(this.updateTxDisplayHex), new object[] { numBytes, buf });
         }
 
         /// <summary>
@@ -2074,8 +2069,7 @@ namespace TalnoVan
         /// </summary>
         public void updateRxDisplayHexAsynch(int numBytes, byte[] buf)
         {
-            MITEVEXDeviceComms.UpdateRxDisplayHexHandler Pd = new MITEVEXDeviceComms.UpdateRxDisplayHexHandler(this.updateRxDisplayHex);
-            this.BeginInvoke(Pd, new object[] { numBytes, buf });
+            this.BeginInvoke(new MITEVEXDeviceComms.UpdateRxDisplayHexHandler(this.updateRxDisplayHex), new object[] { numBytes, buf });
         }
 
         #endregion
@@ -2087,9 +2081,7 @@ namespace TalnoVan
         /// </summary>
         private void saveConfig()
         {
-            // failed is set true when the handshaking call succeeds and again when the device
-            // ACKs, so the true branches below are the success paths.
-            bool failed = false;
+            bool succeeded = false;
 
             try
             {
@@ -2118,14 +2110,14 @@ namespace TalnoVan
                     openPortForMITEVEX();
                     if (rbRs232.Checked)
                     {
-                        failed = commPort.set232Handshaking();
+                        succeeded = commPort.set232Handshaking();
                     }
                     else if (rbRs485.Checked)
                     {
-                        failed = commPort.set485Handshaking();
+                        succeeded = commPort.set485Handshaking();
 
                     }
-                    if (failed)
+                    if (succeeded)
                     {
                         updateNotificationAsynch(txtSendingConfig + "\n");
 
@@ -2147,23 +2139,23 @@ namespace TalnoVan
                         updateProgress(0);
                         sendCommand02(selectedTarget, getRawConfig(), getRawConfigLen());
                         updateProgress(0);
-                        failed = waitForCommand02Response();
+                        succeeded = waitForCommand02Response();
 
-                        if (failed)
+                        if (succeeded)
                         {
                             updateNotificationAsynch(txtConfigUpdated + "\n");
                         }
                         else
                         {
                             updateNotificationAsynch(txtConfigSaveFailed + "\n");
-                            updateNotificationAsynch(getFailureMesage() + "\n");
+                            updateNotificationAsynch(getFailureMessage() + "\n");
                         }
                     }
                 }
             }
             catch (Exception e)
             {
-                failed = true;
+                succeeded = false;
                 updateNotificationAsynch(txtConfigSaveFailed + "\n" + e.Message + "\n");
             }
             finally
@@ -2183,7 +2175,7 @@ namespace TalnoVan
         /// </summary>
         private void loadConfig()
         {
-            bool failed = false;
+            bool succeeded = false;
             try
             {
                 stopOperation = false;
@@ -2199,13 +2191,13 @@ namespace TalnoVan
                 openPortForMITEVEX();
                 if (portModeIsRs232())
                 {
-                    failed = commPort.set232Handshaking();
+                    succeeded = commPort.set232Handshaking();
                 }
                 else
                 {
-                    failed = commPort.set485Handshaking();
+                    succeeded = commPort.set485Handshaking();
                 }
-                if (failed)
+                if (succeeded)
                 {
                     updateNotificationAsynch(txtGettingConfig + "\n");
                     // Send an initial poll command in case there is a lot of idle cruft
@@ -2224,9 +2216,9 @@ namespace TalnoVan
                         updateProgress(0);
                         sendCommand01(selectedTarget);
                         updateProgress(0);
-                        failed = waitForCommand01Response();
+                        succeeded = waitForCommand01Response();
 
-                        if (failed)
+                        if (succeeded)
                         {
                             if (portModeIsRs232() && autoDetect)
                             {
@@ -2256,7 +2248,7 @@ namespace TalnoVan
             }
             catch (Exception e)
             {
-                failed = true;
+                succeeded = false;
                 updateNotificationAsynch(txtConfigLoadFailed + "\n" + e.Message + "\n");
                 notify();
             }
@@ -2361,7 +2353,7 @@ namespace TalnoVan
             ushort crc = 0xFFFF;
             for (int i = 0; i < num; i++)
             {
-                crc = CalcCrc(crc, (byte)buf[i]);
+                crc = CalcCrc(crc, buf[i]);
             }
             return (crc);
         }
@@ -2370,7 +2362,7 @@ namespace TalnoVan
         /// <summary>
         /// This method returns the failure message depending on the *Reason Code*
         /// </summary>
-        private string getFailureMesage()
+        private string getFailureMessage()
         {
             string temp = "";
             switch (nackCode)
@@ -2948,9 +2940,6 @@ namespace TalnoVan
 
             try
             {
-                byte[] cc = new byte[1];
-                cc[0] = b;
-
                 UpdateProgressRxAsynch(1);
 
                 switch (responseState)
@@ -2966,7 +2955,7 @@ namespace TalnoVan
                         break;
                     case 1:
                         crc = CalcCrc(crc, b);
-                        responseLength = (int)b;
+                        responseLength = b;
                         responseState = 2;
                         break;
                     case 2:
@@ -3007,7 +2996,7 @@ namespace TalnoVan
                         }
                         break;
                     case 4:
-                        rxCrc = (ushort)b;
+                        rxCrc = b;
                         responseState = 5;
                         break;
                     case 5:
@@ -3207,7 +3196,7 @@ namespace TalnoVan
                                     state = 2;
                                     break;
                                 case 2:
-                                    if (val == 0x02)
+                                    if (val == COMMAND_DOWNLOAD_CONFIG)
                                     {
                                         crc = CalcCrc(crc, val);
                                         state = 3;
@@ -3248,7 +3237,7 @@ namespace TalnoVan
                                     state = 5;
                                     break;
                                 case 5:
-                                    rxCrc = (ushort)val;
+                                    rxCrc = val;
                                     state = 6;
                                     break;
                                 case 6:
