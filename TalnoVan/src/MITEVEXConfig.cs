@@ -139,17 +139,17 @@ namespace TalnoVan {
 			// License Key
 			config.licenseKey = "";
 			// Operating Mode 
-			config.operatingMode = (byte)0;
+			config.operatingMode = 0;
 			// Code Pages
-			config.codePage[0] = 0;
-			config.codePage[1] = 0;
+			config.codePage[MITEVEX_POCSAG_ENCODING] = 0;
+			config.codePage[MITEVEX_SERIAL_ENCODING] = 0;
 
 			// Input configurations
 			for (i = 0; i < MITEVEX_NUM_INPUTS; i++)
 			{
 				config.inputs[i].enabled = 0;
-				config.inputs[i].message[0] = "";
-				config.inputs[i].message[1] = "";
+				config.inputs[i].message[MITEVEX_POCSAG_ENCODING] = "";
+				config.inputs[i].message[MITEVEX_SERIAL_ENCODING] = "";
 				config.inputs[i].messageType = 0;
 				config.inputs[i].activationType = 0;
 				config.inputs[i].activationDelay = 0;
@@ -173,12 +173,12 @@ namespace TalnoVan {
 			}
 
 			// Message prefixes
-			config.resetPrefixMessage[0] = "";
-			config.resetPrefixMessage[1] = "";
-			config.escalationPrefixMessage[0] = "";
-			config.escalationPrefixMessage[1] = "";
-			config.threePressPrefixMessage[0] = "";
-			config.threePressPrefixMessage[1] = "";
+			config.resetPrefixMessage[MITEVEX_POCSAG_ENCODING] = "";
+			config.resetPrefixMessage[MITEVEX_SERIAL_ENCODING] = "";
+			config.escalationPrefixMessage[MITEVEX_POCSAG_ENCODING] = "";
+			config.escalationPrefixMessage[MITEVEX_SERIAL_ENCODING] = "";
+			config.threePressPrefixMessage[MITEVEX_POCSAG_ENCODING] = "";
+			config.threePressPrefixMessage[MITEVEX_SERIAL_ENCODING] = "";
 
 			// Port protocol parameters
 			config.baudRate = 3;
@@ -418,7 +418,7 @@ namespace TalnoVan {
 
 		public int getInputMessageType(int inputNum)
 		{
-			return (int)config.inputs[inputNum].messageType;
+			return config.inputs[inputNum].messageType;
 		}
 
 		public void setInputMessageType(int inputNum, int messageType)
@@ -428,7 +428,7 @@ namespace TalnoVan {
 
 		public int getInputActivationMessageAlertType(int inputNum, int addrNum)
 		{
-			return (int)config.inputs[inputNum].activationMessageAlertType[addrNum];
+			return config.inputs[inputNum].activationMessageAlertType[addrNum];
 		}
 
 		public void setInputActivationMessageAlertType(int inputNum, int addrNum, int alertType)
@@ -438,7 +438,7 @@ namespace TalnoVan {
 
 		public int getInputEscalationMessageAlertType(int inputNum, int addrNum)
 		{
-			return (int)config.inputs[inputNum].escalationMessageAlertType[addrNum];
+			return config.inputs[inputNum].escalationMessageAlertType[addrNum];
 		}
 
 		public void setInputEscalationMessageAlertType(int inputNum, int addrNum, int alertType)
@@ -452,7 +452,7 @@ namespace TalnoVan {
 
 		public int getInputActivationType(int inputNum)
 		{
-			return (int)config.inputs[inputNum].activationType;
+			return config.inputs[inputNum].activationType;
 		}
 
 		public void setInputActivationType(int inputNum, int activationType)
@@ -462,7 +462,7 @@ namespace TalnoVan {
 
 		public int getInputActivationDelay(int inputNum)
 		{
-			return (int)config.inputs[inputNum].activationDelay;
+			return config.inputs[inputNum].activationDelay;
 		}
 
 		public void setInputActivationDelay(int inputNum, int delay)
@@ -509,7 +509,7 @@ namespace TalnoVan {
 
 		public int getInputEscalationDelay(int inputNum)
 		{
-			return (int)config.inputs[inputNum].escalationDelay;
+			return config.inputs[inputNum].escalationDelay;
 		}
 
 		public void setInputEscalationDelay(int inputNum, int delay)
@@ -542,7 +542,7 @@ namespace TalnoVan {
 
 		public int getInputEscalationRepeats(int inputNum)
 		{
-			return (int)config.inputs[inputNum].escalationRepeats;
+			return config.inputs[inputNum].escalationRepeats;
 		}
 
 		public void setInputEscalationRepeats(int inputNum, int repeats)
@@ -616,7 +616,7 @@ namespace TalnoVan {
 		#region Code Pages
 		public int getCodePage(int encodingIndex)
 		{
-			return (int)config.codePage[encodingIndex];
+			return config.codePage[encodingIndex];
 		}
 
 		public void setCodePage(int encodingIndex, int codePage)
@@ -660,43 +660,43 @@ namespace TalnoVan {
 		#region Port Protocol
 		public int PortProtocol
 		{
-			get { return (int)config.portProtocol; }
+			get { return config.portProtocol; }
 			set { config.portProtocol = (byte)value; }
 		}
 
 		public int PortBaudRate
 		{
-			get { return (int)config.baudRate; }
+			get { return config.baudRate; }
 			set { config.baudRate = (ushort)value; }
 		}
 
 		public int PortDataBits
 		{
-			get { return (int)config.dataBits; }
+			get { return config.dataBits; }
 			set { config.dataBits = (byte)value; }
 		}
 
 		public int PortParity
 		{
-			get { return (int)config.parity; }
+			get { return config.parity; }
 			set { config.parity = (byte)value; }
 		}
 
 		public int PortStopBits
 		{
-			get { return (int)config.stopBits; }
+			get { return config.stopBits; }
 			set { config.stopBits = (byte)value; }
 		}
 
 		public int PortFlowControl
 		{
-			get { return (int)config.flowControl; }
+			get { return config.flowControl; }
 			set { config.flowControl = (byte)value; }
 		}
 
 		public bool PortIsModem
 		{
-			get { return (int)config.usingModem != 0; }
+			get { return config.usingModem != 0; }
 			set { config.usingModem = value ? (byte)1 : (byte)0; }
 		}
 
@@ -710,49 +710,49 @@ namespace TalnoVan {
 		#region Transmitter Protocol
 		public int TransmitterProtocol
 		{
-			get { return (int)config.protocolType; }
+			get { return config.protocolType; }
 			set { config.protocolType = (byte)value; }
 		}
 
 		public int TransmitterType
 		{
-			get { return (int)config.transmitterType; }
+			get { return config.transmitterType; }
 			set { config.transmitterType = (byte)value; }
 		}
 
 		public int PocsagSpeed
 		{
-			get { return (int)config.pocsagSpeed; }
+			get { return config.pocsagSpeed; }
 			set { config.pocsagSpeed = (byte)value; }
 		}
 
 		public bool PocsagDataInvert
 		{
-			get { return (int)config.pocsagDataInvert != 0; }
+			get { return config.pocsagDataInvert != 0; }
 			set { config.pocsagDataInvert = value ? (byte)1 : (byte)0; }
 		}
 
 		public bool PocsagPttInvert
 		{
-			get { return (int)config.pocsagPttInvert != 0; }
+			get { return config.pocsagPttInvert != 0; }
 			set { config.pocsagPttInvert = value ? (byte)1 : (byte)0; }
 		}
 
 		public bool BusyDetectEnable
 		{
-			get { return (int)config.busyDetectEnable != 0; }
+			get { return config.busyDetectEnable != 0; }
 			set { config.busyDetectEnable = value ? (byte)1 : (byte)0; }
 		}
 
 		public bool BusyDetectInvert
 		{
-			get { return (int)config.busyInvert != 0; }
+			get { return config.busyInvert != 0; }
 			set { config.busyInvert = value ? (byte)1 : (byte)0; }
 		}
 
 		public bool KirkProtocolMSFSetupII
 		{
-			get { return (int)config.MSFSetupII != 0; }
+			get { return config.MSFSetupII != 0; }
 			set { config.MSFSetupII = value ? (byte)1 : (byte)0; }
 		}
 		#endregion
@@ -766,13 +766,13 @@ namespace TalnoVan {
 
 		public int TAPProtocolMaxMessages
 		{
-			get { return (int)config.TAPMaxMessages; }
+			get { return config.TAPMaxMessages; }
 			set { config.TAPMaxMessages = (ushort)value; }
 		}
 
 		public int TAPProtocolSessionTimeout
 		{
-			get { return (int)config.TAPSessionTimeout; }
+			get { return config.TAPSessionTimeout; }
 			set { config.TAPSessionTimeout = (ushort)value; }
 		}
 		#endregion
@@ -817,6 +817,7 @@ namespace TalnoVan {
 			char[] licenseKey;
 			char[] destAddr;
 			char[] phoneNumber;
+			char[] password;
 			byte[] srcChars;
 			byte[] message;
 			Encoding enc0, enc1;
@@ -873,10 +874,10 @@ namespace TalnoVan {
 			string s = new string(licenseKey);
 			config.licenseKey = s;
 			config.operatingMode = read8(data, ref index);
-			config.codePage[0] = read16(data, ref index);
-			config.codePage[1] = read16(data, ref index);
-			enc0 = getEncoder(config.codePage[0]);
-			enc1 = getEncoder(config.codePage[1]);
+			config.codePage[MITEVEX_POCSAG_ENCODING] = read16(data, ref index);
+			config.codePage[MITEVEX_SERIAL_ENCODING] = read16(data, ref index);
+			enc0 = getEncoder(config.codePage[MITEVEX_POCSAG_ENCODING]);
+			enc1 = getEncoder(config.codePage[MITEVEX_SERIAL_ENCODING]);
 			// If either stored code page has no available Encoding, decoding stops here and the
 			// configuration is reported invalid; the header, licence key, mode and code pages are
 			// set and everything after keeps its previous values.
@@ -1019,8 +1020,7 @@ namespace TalnoVan {
 			for(k=0; k<size; k++) {
 				phoneNumber[k] = (char)read8(data, ref index);
 			}
-			s = new string(phoneNumber);
-			config.phoneNumber = s;
+			config.phoneNumber = new string(phoneNumber);
 
 			// Transmitter protocol parameters
 			config.protocolType = read8(data, ref index);
@@ -1034,17 +1034,13 @@ namespace TalnoVan {
 
 			// TAP protocol parameters
 			size = TAP_PROTOCOL_PASSWORD_SIZE;
-			phoneNumber = new char[size];
+			password = new char[size];
 			for(k=0; k<size; k++) {
-				phoneNumber[k] = (char)read8(data, ref index);
+				password[k] = (char)read8(data, ref index);
 			}
-			s = new string(phoneNumber);
-			config.TAPPassword = s;
+			config.TAPPassword = new string(password);
 			config.TAPMaxMessages = read16(data, ref index);
 			config.TAPSessionTimeout = read16(data, ref index);
-
-			enc1 = null;
-			enc0 = null;
 		}
 
 		public byte[] EncodeRawConfigData(ref int len)
@@ -1060,18 +1056,18 @@ namespace TalnoVan {
 
 			for(i=0; i<MITEVEX_CONFIG_RAW_SIZE; i++) {
 				// Every unused byte past the written fields is left as 0xFF.
-				data[i] = (byte)0xff;
+				data[i] = 0xff;
 			}
 
-			enc0 = getEncoder(config.codePage[0]);
-			enc1 = getEncoder(config.codePage[1]);
+			enc0 = getEncoder(config.codePage[MITEVEX_POCSAG_ENCODING]);
+			enc1 = getEncoder(config.codePage[MITEVEX_SERIAL_ENCODING]);
 			// When a code page has no Encoding, the buffer comes back all 0xFF, len is left
 			// unchanged and no header or CRC is written.
 			if ( (enc0 == null) || (enc1 == null) ) return data;
 
 			// Header
-			this.write16(data, ref index, (ushort)0);
-			this.write16(data, ref index, (ushort)0);
+			this.write16(data, ref index, 0);
+			this.write16(data, ref index, 0);
 			// License Key
 			charArray = config.licenseKey.ToCharArray();
 			for (i = 0; i < 15; i++)
