@@ -284,8 +284,7 @@ namespace TalnoVan
 			// modes: ENABLE 0x1000 | HANDSHAKE 0x2000 gives 0x3000, which is TOGGLE.
 			dcb.flags &=~DCB_fRtsControl;
 			dcb.flags |= DCB_RTS_CONTROL_TOGGLE;
-			dcb.flags &=~( uint.Parse(DCB_DTR_CONTROL_ENABLE.ToString()) |
-							uint.Parse(DCB_DTR_CONTROL_HANDSHAKE.ToString()) );
+			dcb.flags &=~( DCB_DTR_CONTROL_ENABLE | DCB_DTR_CONTROL_HANDSHAKE );
 			
 			dcb.flags |= DCB_DTR_CONTROL_ENABLE;
 
@@ -307,7 +306,7 @@ namespace TalnoVan
 			GetCommState(hComm,ref dcb);
 			
 			dcb.flags &=~DCB_fRtsControl;
-			dcb.flags |= 0;
+			dcb.flags |= DCB_RTS_CONTROL_DISABLE;
 
 			return SetCommState(hComm,ref dcb);
 		}

@@ -1115,7 +1115,7 @@ namespace TalnoVan
 		#region destination 1 events
 		private void edDestination1_TextChanged(object sender, System.EventArgs e)
 		{
-			// The index is zero-based here, while alertTypeDestPogsag and alertTypeDestSerial
+			// The index is zero-based here, while alertTypeDestPocsag and alertTypeDestSerial
 			// below are given the one-based slot number.
 			int index = 0;
 			TextBox ctrl = edDestination1;
@@ -1149,7 +1149,7 @@ namespace TalnoVan
 			if (newIndex == 0) // pocsag
 			{
 				destination1ViaPocsag = true;
-				alertTypeDestPogsag(1);
+				alertTypeDestPocsag(1);
 			}
 			else
 			{ // serial
@@ -1195,7 +1195,7 @@ namespace TalnoVan
 			if (newIndex == 0) // pocsag
 			{
 				destination2ViaPocsag = true;
-				alertTypeDestPogsag(2);
+				alertTypeDestPocsag(2);
 			}
 			else
 			{ // serial
@@ -1239,7 +1239,7 @@ namespace TalnoVan
 			if (newIndex == 0) // pocsag
 			{
 				destination3ViaPocsag = true;
-				alertTypeDestPogsag(3);
+				alertTypeDestPocsag(3);
 			}
 			else
 			{ // serial
@@ -1283,7 +1283,7 @@ namespace TalnoVan
 			if (newIndex == 0) // pocsag
 			{
 				destination4ViaPocsag = true;
-				alertTypeDestPogsag(4);
+				alertTypeDestPocsag(4);
 			}
 			else
 			{ // serial
@@ -1327,7 +1327,7 @@ namespace TalnoVan
 			if (newIndex == 0) // pocsag
 			{
 				escalation1ViaPocsag = true;
-				alertTypeEscPogsag(1);
+				alertTypeEscPocsag(1);
 			}
 			else
 			{ // serial
@@ -1371,7 +1371,7 @@ namespace TalnoVan
 			if (newIndex == 0) // pocsag
 			{
 				escalation2ViaPocsag = true;
-				alertTypeEscPogsag(2);
+				alertTypeEscPocsag(2);
 			}
 			else
 			{ // serial
@@ -1415,7 +1415,7 @@ namespace TalnoVan
 			if (newIndex == 0) // pocsag
 			{
 				escalation3ViaPocsag = true;
-				alertTypeEscPogsag(3);
+				alertTypeEscPocsag(3);
 			}
 			else
 			{ // serial
@@ -1459,7 +1459,7 @@ namespace TalnoVan
 			if (newIndex == 0) // pocsag
 			{
 				escalation4ViaPocsag = true;
-				alertTypeEscPogsag(4);
+				alertTypeEscPocsag(4);
 			}
 			else
 			{ // serial

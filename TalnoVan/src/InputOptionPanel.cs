@@ -719,9 +719,9 @@ namespace TalnoVan
             }
         }
 
-        private void alertTypeDestPogsag(int slot) { alertTypeDest(slot, true); }
+        private void alertTypeDestPocsag(int slot) { alertTypeDest(slot, true); }
         private void alertTypeDestSerial(int slot) { alertTypeDest(slot, false); }
-        private void alertTypeEscPogsag(int slot) { alertTypeEsc(slot, true); }
+        private void alertTypeEscPocsag(int slot) { alertTypeEsc(slot, true); }
         private void alertTypeEscSerial(int slot) { alertTypeEsc(slot, false); }
 
         /// <summary>

@@ -639,13 +639,11 @@ namespace TalnoVan
             // The text part of the control is found among its child controls so tooltips and
             // MaxLength can be applied to the area the user actually types in; null is returned if
             // none is found.
-            UpDownBase nt = (UpDownBase)ud;
-
-            for (int i=0; i<nt.Controls.Count; i++)
+            for (int i=0; i<ud.Controls.Count; i++)
             {
-                if (nt.Controls[i] is System.Windows.Forms.TextBox)
+                if (ud.Controls[i] is System.Windows.Forms.TextBox)
                 {
-                    return (nt.Controls[i] as TextBox);
+                    return (ud.Controls[i] as TextBox);
                 }
             }
             return null;
