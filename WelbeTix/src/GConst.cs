@@ -11,7 +11,7 @@ namespace WelbeTix
 		public const int CONTROL_PAGE_TRANSMITTER = 2;
 		public const int CONTROL_PAGE_SERIAL = 3;
 		public const int CONTROL_PAGE_INPUTS = 4;
-		public const int CONTROL_PAGE_INPUTSADDVANCED = 5;
+		public const int CONTROL_PAGE_INPUTSADVANCED = 5;
 		public const int CONTROL_PAGE_COMMS = 6;
 
 		// message encoding slots: 0 POCSAG, 1 serial

@@ -66,20 +66,20 @@ namespace WelbeTix {
         }
 
         private void loadMessageValues() {
-            txtThreePressPrefix.Text                = configData.getThreePressPrefixMessage(0);
-            txtEscalationMessage.Text               = configData.getEscalationMessage(0);
-            txtResetPrefix.Text                     = configData.getResetPrefixMessage(0);
+            txtThreePressPrefix.Text                = configData.getThreePressPrefixMessage(GConst.CONTROL_IDX_PORT_1);
+            txtEscalationMessage.Text               = configData.getEscalationMessage(GConst.CONTROL_IDX_PORT_1);
+            txtResetPrefix.Text                     = configData.getResetPrefixMessage(GConst.CONTROL_IDX_PORT_1);
         }
 
         private void storeMessageValues() {
             // The same text is written to both message slots (0 and 1), while loadMessageValues
             // reads back only slot 0.
-            configData.setThreePressPrefixMessage(0,txtThreePressPrefix.Text);
-            configData.setThreePressPrefixMessage(1,txtThreePressPrefix.Text);
-            configData.setEscalationMessage(0,txtEscalationMessage.Text);
-            configData.setEscalationMessage(1,txtEscalationMessage.Text);
-            configData.setResetPrefixMessage(0,txtResetPrefix.Text);
-            configData.setResetPrefixMessage(1,txtResetPrefix.Text);
+            configData.setThreePressPrefixMessage(GConst.CONTROL_IDX_PORT_1,txtThreePressPrefix.Text);
+            configData.setThreePressPrefixMessage(GConst.CONTROL_IDX_PORT_2,txtThreePressPrefix.Text);
+            configData.setEscalationMessage(GConst.CONTROL_IDX_PORT_1,txtEscalationMessage.Text);
+            configData.setEscalationMessage(GConst.CONTROL_IDX_PORT_2,txtEscalationMessage.Text);
+            configData.setResetPrefixMessage(GConst.CONTROL_IDX_PORT_1,txtResetPrefix.Text);
+            configData.setResetPrefixMessage(GConst.CONTROL_IDX_PORT_2,txtResetPrefix.Text);
         }
         private void loadAdvancedInputOptions() {
             loadMessageValues();
@@ -304,8 +304,8 @@ namespace WelbeTix {
                 input.ActivationType    = inputOptionPanel.ActivationType ;
                 // The description is written to both slots, so the title shown under either
                 // license (see getTitle) matches what was edited.
-                input.setDescription(0,inputOptionPanel.DescriptionMessage);
-                input.setDescription(1,inputOptionPanel.DescriptionMessage);
+                input.setDescription(GConst.CONTROL_IDX_PORT_1,inputOptionPanel.DescriptionMessage);
+                input.setDescription(GConst.CONTROL_IDX_PORT_2,inputOptionPanel.DescriptionMessage);
                 input.ActivationDelay   = inputOptionPanel.ActivationDelay ;
                 input.EscalationDelay   = inputOptionPanel.EscalationDelay ;
                 input.EscalationRepeats = inputOptionPanel.EscalationRepeats ;
@@ -318,7 +318,7 @@ namespace WelbeTix {
 
                 // Every input has four destination slots and four escalation slots. The index 0..3
                 // matches the case values of the get/set helpers below.
-                for(int idxDest = 0; idxDest<4; ++idxDest) {
+                for(int idxDest = 0; idxDest<NUM_ADDRESSES; ++idxDest) {
                     input.setDestViaPocsag(idxDest, getDestinationViaPocsag(idxDest));
                     input.setActivationMessageAlertType(idxDest, getDestinationAlertType(idxDest));
                     input.setDestinationAddress(idxDest,getDestinationAddress(idxDest));
@@ -348,7 +348,7 @@ namespace WelbeTix {
                 inputOptionPanel.IsCyclic               = !input.EscalationType ;
                 inputOptionPanel.IsSendReset            = input.SendResets ;
 
-                for(int idxDest = 0; idxDest<4; ++idxDest) {
+                for(int idxDest = 0; idxDest<NUM_ADDRESSES; ++idxDest) {
                     setDestinationViaPocsag(idxDest, input.getDestViaPocsag(idxDest));
                     setDestinationAlertType(idxDest, input.getActivationMessageAlertType(idxDest));
                     setDestinationAddress(idxDest,input.getDestinationAddress(idxDest));
@@ -371,7 +371,7 @@ namespace WelbeTix {
                 inputOptionPanel.IsCyclic               = false;
                 inputOptionPanel.IsSendReset            = false;
 
-                for(int idxDest = 0; idxDest<4; ++idxDest) {
+                for(int idxDest = 0; idxDest<NUM_ADDRESSES; ++idxDest) {
                     setDestinationViaPocsag(idxDest, true);
                     setDestinationAlertType(idxDest, 0);
                     setDestinationAddress(idxDest,"");
@@ -401,8 +401,8 @@ namespace WelbeTix {
             codePageSerial = serialOptionPanel.CodePageSerial;
             // Code page slot 0 is POCSAG and slot 1 is serial. loadCommsCodePage reads the same
             // slots back.
-            configData.setCodePage(0,codePagePocsag);
-            configData.setCodePage(1,codePageSerial);
+            configData.setCodePage(GConst.CONTROL_IDX_PORT_1,codePagePocsag);
+            configData.setCodePage(GConst.CONTROL_IDX_PORT_2,codePageSerial);
         }
         private void loadCommsValues() {
             mitevexDeviceCommsPanel.DevicePort = commPort;
@@ -418,8 +418,8 @@ namespace WelbeTix {
             loadCommsCodePage();
         }
         private void loadCommsCodePage() {
-            codePagePocsag = configData.getCodePage(0);
-            codePageSerial = configData.getCodePage(1);
+            codePagePocsag = configData.getCodePage(GConst.CONTROL_IDX_PORT_1);
+            codePageSerial = configData.getCodePage(GConst.CONTROL_IDX_PORT_2);
             transmitterOptionPanel.CodePagePocsag = codePagePocsag;
             serialOptionPanel.CodePageSerial = codePageSerial;
         }
@@ -458,17 +458,14 @@ namespace WelbeTix {
             loadLicenseValues();
         }
 
-        private const int versionMajor = 1;
-        private const int versionMinor = 3;
-
         /// <summary>
-        /// Changing versionMajor or versionMinor changes this header, and files saved with the old
+        /// Changing configVersionMajor or configVersionMinor changes this header, and files saved with the old
         /// header will no longer load.
         /// </summary>
         private string getConfigVersion() {
             return "AIM Config Version " +
-                versionMajor.ToString() + "." +
-                versionMinor.ToString();
+                configVersionMajor.ToString() + "." +
+                configVersionMinor.ToString();
         }
         private void newConfig() {
             // GetEncoding(0) gives the system default ANSI code page, so a new configuration
@@ -498,7 +495,7 @@ namespace WelbeTix {
             return valid;
         }
         private ListDictionary loadConfigFromStream(Stream stream) {
-            ListDictionary testDict = new ListDictionary();
+            ListDictionary configDict = new ListDictionary();
             // Reads the text as UTF-16 to match saveConfigToFile, which writes with the same
             // UnicodeEncoding.
             StreamReader sr = new StreamReader(stream, new UnicodeEncoding());
@@ -534,11 +531,11 @@ namespace WelbeTix {
                     // ListDictionary.Add throws ArgumentException if the key is already present,
                     // so a file that repeats a key fails here rather than the later line replacing
                     // the earlier one.
-                    testDict.Add(varName,value);
+                    configDict.Add(varName,value);
                 }
             }
             sr.Close();
-            return testDict;
+            return configDict;
         }
 
         private bool loadConfigFromFile(string filename) {
@@ -599,35 +596,35 @@ namespace WelbeTix {
         }
         private bool loadConfigFromDevice() {
             mitevexDeviceCommsPanel.setLoadMode();
-            // Page 6 is the device communications page. currentConfig is updated after changePage,
-            // which receives the old page as its second argument.
-            this.changePage(6,currentConfig);
-            currentConfig = 6;
+            // currentConfig is updated after changePage, which receives the old page as its second
+            // argument.
+            this.changePage(GConst.CONTROL_PAGE_COMMS,currentConfig);
+            currentConfig = GConst.CONTROL_PAGE_COMMS;
             return true;
         }
 
         private void saveConfigToFile(string filename) {
             if(filename != null) {
-                Stream testStream;
-                testStream = File.Create(filename);
-                if(testStream != null) {
-                    ListDictionary testDict = new ListDictionary();
-                    configData.saveData(testDict);
+                Stream stream;
+                stream = File.Create(filename);
+                if(stream != null) {
+                    ListDictionary configDict = new ListDictionary();
+                    configData.saveData(configDict);
 
                     // The header line goes first and then one "key=value" line per entry.
                     // loadConfigFromStream expects this layout and rejects the file if the header
                     // line differs.
-                    StreamWriter sw = new StreamWriter(testStream, new UnicodeEncoding());
+                    StreamWriter sw = new StreamWriter(stream, new UnicodeEncoding());
                     string verNum = getConfigVersion();
                     sw.WriteLine(verNum);
-                    foreach (DictionaryEntry de in testDict)
+                    foreach (DictionaryEntry de in configDict)
                     {
                         String strToWrite = de.Key + "=" + de.Value;
                         sw.WriteLine(strToWrite);
                     }
                     sw.Flush();
                     sw.Close();
-                    testStream.Close();
+                    stream.Close();
                 }
             }
         }
@@ -637,8 +634,8 @@ namespace WelbeTix {
             // so call collectConfigData first if panel edits must be included.
             configData.saveData(mitevexConfig);
             mitevexDeviceCommsPanel.setSaveMode();
-            this.changePage(6,currentConfig);
-            currentConfig = 6;
+            this.changePage(GConst.CONTROL_PAGE_COMMS,currentConfig);
+            currentConfig = GConst.CONTROL_PAGE_COMMS;
         }
         private void listBoxInputs_SelectedIndexChanged(object sender, System.EventArgs e) {
             ListBox lb = (sender as ListBox);
@@ -664,14 +661,14 @@ namespace WelbeTix {
             // draws the entry after the last input as the advanced-options item, as in
             // listBoxInputs_DrawItem.
             if(inputNumberValid(currentInput)) {
-                currentConfig = 4;
+                currentConfig = GConst.CONTROL_PAGE_INPUTS;
                 adjustPageDisplay();
                 loadInputValues(currentInput);
             }
             else {
                 // The advanced values are loaded before the page is adjusted, while on the input
                 // path the page is adjusted first. Keep this order when editing either branch.
-                currentConfig = 5;
+                currentConfig = GConst.CONTROL_PAGE_INPUTSADVANCED;
                 loadInputAdvancedValues();
                 adjustPageDisplay();
             }
@@ -682,10 +679,10 @@ namespace WelbeTix {
         /// </summary>
         private string getTitle(InputConfig input) {
             if(licenseOptionPanel.PocsagLicensed) {
-                return input.getDescription(0);
+                return input.getDescription(GConst.CONTROL_IDX_PORT_1);
             }
             else if(licenseOptionPanel.SerialLicensed) {
-                return input.getDescription(1);
+                return input.getDescription(GConst.CONTROL_IDX_PORT_2);
             }
             return "";
         }
@@ -695,7 +692,7 @@ namespace WelbeTix {
         /// </summary>
         private void setInputDescription(int inputNum, string description) {
             InputConfig input = configData.Inputs[inputNum];
-            input.setDescription(0,description);
+            input.setDescription(GConst.CONTROL_IDX_PORT_1,description);
             listBoxInputs.Invalidate();
         }
 
@@ -864,8 +861,8 @@ namespace WelbeTix {
         private void buttonSelectLanguage_Click(object sender, System.EventArgs e) {
             resetSidebarButtons();
             selectButton(buttonSelectLanguage);
-            changePage(0,currentConfig);
-            currentConfig = 0;
+            changePage(GConst.CONTROL_PAGE_LANGUAGE,currentConfig);
+            currentConfig = GConst.CONTROL_PAGE_LANGUAGE;
         }
 
         private void buttonNewConfiguration_Click(object sender, System.EventArgs e) {

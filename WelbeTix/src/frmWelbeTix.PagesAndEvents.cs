@@ -62,10 +62,10 @@ namespace WelbeTix {
         // *************************************************************************
         private void selectButton (Button b) {
             // button images
-            Image imageSelected = imageList1.Images[4];
+            Image imageSelected = imageList1.Images[idImageSidebarButtonActive];
             // Image 4 marks the selected button and image 3 an unselected one; optionButtonState
             // also uses image 3 for an enabled button, so the two places must agree.
-            Image imageUnSelected = imageList1.Images[3];
+            Image imageUnSelected = imageList1.Images[idImageSidebarButtonNormal];
 
             // Every sidebar button is set on each call, so at most one shows as selected and a
             // button other than these four leaves all of them unselected.
@@ -107,7 +107,7 @@ namespace WelbeTix {
                 // The inputs page stores to currentInput, so currentInput must still name the
                 // input that was on screen when the page is left.
                 case GConst.CONTROL_PAGE_INPUTS        : storeInputValues (currentInput); break;
-                case GConst.CONTROL_PAGE_INPUTSADDVANCED 
+                case GConst.CONTROL_PAGE_INPUTSADVANCED 
                                                        : storeInputAdvancedValues(); break;
                 case GConst.CONTROL_PAGE_COMMS         : storeCommsValues (); break;
             }
@@ -146,7 +146,7 @@ namespace WelbeTix {
                                                          inputOptionPanel.Visible = true;
                                                          break;
 
-                case GConst.CONTROL_PAGE_INPUTSADDVANCED 
+                case GConst.CONTROL_PAGE_INPUTSADVANCED 
                                                        : loadInputAdvancedValues ();
                                                          // The advanced page shares the input list with the
                                                          // inputs page, so moving between the two keeps the
@@ -189,9 +189,7 @@ namespace WelbeTix {
             buttonLicensing.ImageIndex = idImageSidebarLicensingNormal;
             buttonTransmitterConfig.ImageIndex = idImageSidebarTransmitterNormal;
             buttonSerialConfig.ImageIndex = idImageSidebarSerialNormal;
-            // The inputs button takes the image just after its down image as its normal one, so
-            // the image list order matters here.
-            buttonAlarmInputs.ImageIndex = idImageSidebarInputsDown + 1;
+            buttonAlarmInputs.ImageIndex = idImageSidebarInputsNormal;
         }
 
 
@@ -263,9 +261,9 @@ namespace WelbeTix {
             }
             // Indexes above 15 are beyond the sixteen normal inputs (0 to 15) and open the
             // advanced page instead.
-            if (currentInput > 15) {
-                changePage (GConst.CONTROL_PAGE_INPUTSADDVANCED, currentConfig);
-				currentConfig = GConst.CONTROL_PAGE_INPUTSADDVANCED;
+            if (currentInput > LAST_INPUT) {
+                changePage (GConst.CONTROL_PAGE_INPUTSADVANCED, currentConfig);
+				currentConfig = GConst.CONTROL_PAGE_INPUTSADVANCED;
             } else {
                 changePage (GConst.CONTROL_PAGE_INPUTS, currentConfig);
 				currentConfig = GConst.CONTROL_PAGE_INPUTS;
@@ -291,9 +289,9 @@ namespace WelbeTix {
             if (state == true) {
                 // Image 3 is the unselected look; a later selectButton call may still change it to
                 // the selected image.
-                b.BackgroundImage = imageList1.Images[3]; // might not be selected
+                b.BackgroundImage = imageList1.Images[idImageSidebarButtonNormal]; // might not be selected
             } else {
-                b.BackgroundImage = imageList1.Images[5];  // alway disabled
+                b.BackgroundImage = imageList1.Images[idImageSidebarButtonDisabled];  // alway disabled
             }
         } // method
 
@@ -422,8 +420,8 @@ namespace WelbeTix {
                     //---------------------------------
                     // Advanced input configuration
                     //---------------------------------
-                    if (currentConfig != GConst.CONTROL_PAGE_INPUTSADDVANCED) {
-                        currentConfig = GConst.CONTROL_PAGE_INPUTSADDVANCED;
+                    if (currentConfig != GConst.CONTROL_PAGE_INPUTSADVANCED) {
+                        currentConfig = GConst.CONTROL_PAGE_INPUTSADVANCED;
                         // The advanced values are loaded only when first entering the advanced
                         // page, not again on every mouse move while on it.
                         loadInputAdvancedValues ();
@@ -522,7 +520,7 @@ namespace WelbeTix {
 		// ************************************************************************
         private bool inputNumberValid (int inputNumber) {
             // Valid inputs run from 0 to 15. This checks currentInput, not inputNumber.
-            return ((currentInput >= 0) && (currentInput <= 15));
+            return ((currentInput >= FIRST_INPUT) && (currentInput <= LAST_INPUT));
         }
 
 

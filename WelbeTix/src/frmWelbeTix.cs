@@ -88,13 +88,13 @@ namespace WelbeTix
         /// Sets the size of the configs array, so it must stay at least 7 (idPanelConfigNumOptions)
         /// or the constructor's last assignments run out of range.
         /// </summary>
-        private int numConfigs = 7;
+        private int numConfigs = idPanelConfigNumOptions;
         private System.Windows.Forms.Control[] configs = null;
 
         /// <summary>
         /// Starts at 0, the language selection panel id.
         /// </summary>
-        private int currentConfig = 0;
+        private int currentConfig = idPanelConfigLanguageSelection;
         /// <summary>
         /// -1 means no alarm input is selected yet.
         /// </summary>
@@ -355,13 +355,13 @@ namespace WelbeTix
             // transmitter, 3 serial, 4 inputs, 5 advanced inputs, 6 device comms. configs stays
             // null until this line, after loadLanguageOptions has run.
             configs = new System.Windows.Forms.Control[this.numConfigs];
-            configs[0] = this.panelLanguageSelection;
-            configs[1] = this.licenseOptionPanel;
-            configs[2] = this.transmitterOptionPanel;
-            configs[3] = this.serialOptionPanel;
-            configs[4] = this.inputOptionPanel;
-            configs[5] = this.panelInputAdvanced;
-            configs[6] = this.mitevexDeviceCommsPanel;
+            configs[idPanelConfigLanguageSelection] = this.panelLanguageSelection;
+            configs[idPanelConfigLicense] = this.licenseOptionPanel;
+            configs[idPanelConfigTransmitter] = this.transmitterOptionPanel;
+            configs[idPanelConfigPort] = this.serialOptionPanel;
+            configs[idPanelConfigInputs] = this.inputOptionPanel;
+            configs[idPanelConfigInputsAdvanced] = this.panelInputAdvanced;
+            configs[idPanelConfigDeviceComms] = this.mitevexDeviceCommsPanel;
         }
 
         /// <summary>
