@@ -36,7 +36,7 @@ namespace WelbeTix
 		//
 		// ListDictionary constant keys
 		//
-		const string configCodePagePrefixMessage = "CodePage";
+		const string configCodePage = "CodePage";
 		const string configResetPrefixMessage = "ResetPrefixMessage";
 		const string configEscalationMessage = "EscalationMessage";
 		const string configThreePressPrefixMessage = "ThreePressPrefixMessage";
@@ -328,7 +328,7 @@ namespace WelbeTix
 		{
 			for (int i = 0; i < NUM_ENCODINGS; i++)
 			{
-				codePage [i] = loadIntEntry (list, configCodePagePrefixMessage + i.ToString (), codePage [i]);
+				codePage [i] = loadIntEntry (list, configCodePage + i.ToString (), codePage [i]);
 				resetPrefixMessage [i] = loadStringEntry (list, configResetPrefixMessage + i.ToString (), resetPrefixMessage [i]);
 				escalationMessage [i] = loadStringEntry (list, configEscalationMessage + i.ToString (), escalationMessage [i]);
 				threePressPrefixMessage [i] = loadStringEntry (list, configThreePressPrefixMessage + i.ToString (), threePressPrefixMessage [i]);
@@ -419,7 +419,7 @@ namespace WelbeTix
 		{
 			for (int i = 0; i < NUM_ENCODINGS; i++)
 			{
-				list.Add (configCodePagePrefixMessage + i.ToString (), codePage [i].ToString ());
+				list.Add (configCodePage + i.ToString (), codePage [i].ToString ());
 				list.Add (configResetPrefixMessage + i.ToString (), resetPrefixMessage [i]);
 				list.Add (configEscalationMessage + i.ToString (), escalationMessage [i]);
 				list.Add (configThreePressPrefixMessage + i.ToString (), threePressPrefixMessage [i]);

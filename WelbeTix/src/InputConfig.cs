@@ -234,14 +234,11 @@ namespace WelbeTix
         /// </summary>
         private bool commentLine(string s)
         {
-            // Trim spaces
-            s.Trim();
-
             //Find the location of an eventual comment char
-            int EndOfString = s.IndexOf('#');
+            int commentIndex = s.IndexOf('#');
 
             //comments allowed only from the first column
-            if (EndOfString == 0)
+            if (commentIndex == 0)
             {
                 return (true);
             };

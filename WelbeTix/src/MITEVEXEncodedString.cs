@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace WelbeTix {
 	public class MITEVEXEncodedString {
         /// <summary>
-        /// One slot per language: index 0 is English and index 1 is French.
+        /// One slot per message encoding: index 0 is POCSAG and index 1 is serial.
         /// </summary>
-        private const int NUM_ENCODINGS = 2; // english|french
+        private const int NUM_ENCODINGS = 2; // pocsag|serial
 
 		internal string[] strings = new string[NUM_ENCODINGS];
 

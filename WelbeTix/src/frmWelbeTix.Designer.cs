@@ -1153,7 +1153,7 @@ namespace WelbeTix
 			this.btnStoreDefaultStrings.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnStoreDefaultStrings.TextAlign")));
 			this.toolTip1.SetToolTip(this.btnStoreDefaultStrings, resources.GetString("btnStoreDefaultStrings.ToolTip"));
 			this.btnStoreDefaultStrings.Visible = ((bool)(resources.GetObject("btnStoreDefaultStrings.Visible")));
-			this.btnStoreDefaultStrings.Click += new System.EventHandler(this.button1_Click);
+			this.btnStoreDefaultStrings.Click += new System.EventHandler(this.btnStoreDefaultStrings_Click);
 			// 
 			// listBoxSelectLanguage
 			// 

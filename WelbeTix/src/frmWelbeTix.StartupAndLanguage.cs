@@ -202,10 +202,6 @@ namespace WelbeTix
             if (options == null)
             {
                 DirectoryInfo resourceDirectory = getResourcePath();
-                // This path is built but not used; the options object is given the folder and the
-                // bare file name instead.
-                string path = resourceDirectory.FullName + Path.DirectorySeparatorChar + ApplicationConfig;
-
                 options = new WelbeTixOptions(resourceDirectory.FullName);
                 options.load(ApplicationConfig);
 
@@ -648,7 +644,7 @@ namespace WelbeTix
 
         #region general control functions
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void btnStoreDefaultStrings_Click(object sender, System.EventArgs e)
         {
             saveFileDialog1.RestoreDirectory = true;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -927,7 +923,6 @@ namespace WelbeTix
             {
                 if (i < numLicensed)
                 {
-                    InputConfig x = configData.Inputs[i];
                     string s = String.Format("{0}: {1}", i + 1, getTitle(configData.Inputs[i]));
 
                     cb.Items.Add(s);
