@@ -459,8 +459,8 @@ namespace WelbeTix {
         }
 
         /// <summary>
-        /// Changing configVersionMajor or configVersionMinor changes this header, and files saved with the old
-        /// header will no longer load.
+        /// Changing configVersionMajor or configVersionMinor changes this header, and files saved
+        /// with the old header will no longer load.
         /// </summary>
         private string getConfigVersion() {
             return "AIM Config Version " +

@@ -85,8 +85,7 @@ namespace WelbeTix
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         /// <summary>
-        /// Sets the size of the configs array, so it must stay at least 7 (idPanelConfigNumOptions)
-        /// or the constructor's last assignments run out of range.
+        /// Sets the size of the configs array: one slot for each idPanelConfig id.
         /// </summary>
         private int numConfigs = idPanelConfigNumOptions;
         private System.Windows.Forms.Control[] configs = null;
